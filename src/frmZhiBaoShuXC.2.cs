@@ -1,0 +1,492 @@
+#region Namespaces
+
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Microsoft.Win32;
+using System.Data;
+using Infragistics.Win;
+using Core.Mes.ClientFrameWork;
+using Core.TelreNex.Client.ZLGL.Common;
+using PO.XLS.OPT;
+using Excel;
+
+
+#endregion
+
+namespace Core.TelreNex.Client.ZLGL.XC
+{
+    public partial class frmZhiBaoShuXC : frmStyleBase
+    {
+
+        #region function methds
+        private void getBaseInfos()
+        {
+            DataSet dsInfo;
+            string m_strCurError;
+            string FldList = "ID_, NAME_, SORT_CODE";
+            string cdtn1 = "SORT_CODE in ('4011', '4012', '1022','4014','5126')";
+            try
+            {
+                m_strCurError = "";
+                dsInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", new object[] { FldList, cdtn1 }, ref m_strCurError) as DataSet;
+                if (dsInfo != null)
+                {
+                    DataView dvInfo = dsInfo.Tables[0].DefaultView;
+                    for (int i = 0; i < dvInfo.Count; ++i)
+                    {
+                        ulcmeBaseInfo.Items.Add(dvInfo[i][0].ToString(), dvInfo[i][1].ToString());
+                    }
+                }
+            }
+            catch (System.Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+        #endregion
+
+        #region events
+        private void ultraToolbarsManager1_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
+        {
+            try
+            {
+                switch (((Infragistics.Win.UltraWinToolbars.ToolBase)e.Tool).Key)
+                {
+                    case "tlbtnAdd":
+                        addZBS();
+                        break;
+                    case "tlbtnReBuild":
+                        reBuldZBS();
+                        break;
+                    case "tlbtnEditDetial":
+                        edtZBSDetial();
+                        break;
+                    case "tlbtnDelete":
+                        delZBS();
+                        break;
+                    case "tlbtnQuery":
+                        QueryGrid1Data();
+                        break;
+                    case "tlbtnPreview":
+                        previewXSL();
+                        break;
+                    case "tlbtnPrint":
+                        printXSL();
+                        break;
+                    case "tlbtnAudit":
+                        doAudit();
+                        break;
+                    case "tlbtnClose":
+                        this.Close();
+                        break;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void frmZhiBaoShu_Load(object sender, System.EventArgs e)
+        {
+            this.ultraToolbarsManager1.Toolbars[0].Tools["tlContainer"].SharedProps.Visible = false;
+            getBaseInfos();
+
+            _sPL = "GX1";
+
+            if (_sPL != "HB1" && _sPL != "ZB1")
+            {
+                uloptsDSource.Items.Remove(2);
+                uloptsDSource.Items.Remove(1);
+            }
+            if (_sPL == "ZB1")
+            {
+                ulchkLu.Checked = true;
+            }
+            QueryGrid1Data();
+            uldtpFHSJ_S.DateTime = uldtpFHSJ_E.DateTime.AddDays(-2);
+            isLoaded = true;
+            uloptsDSource.CheckedIndex = 0;
+            if (ulgridFHD.Rows.Count == 0)
+                InitMBCombox("", "", "");
+        }
+
+
+        private void InitMBCombox(string sForStandard, string sForSteelName, string sForCutState)
+        {
+            try
+            {
+                string m_strCurError = "";
+                object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBSTempletInfo", new object[] { sForStandard, sForSteelName, sForCutState }, ref m_strCurError) as object;
+                if (objXh != null)
+                {
+                    ulcmbZBSMB.DataSource = objXh as DataSet;
+                    if (ulcmbZBSMB.Rows.Count > 0)
+                        ulcmbZBSMB.SelectedRow = ulcmbZBSMB.Rows[0];
+                }
+            }
+            catch { }
+        }
+
+
+
+
+
+
+        private void QueryGrid1Data()
+        {
+            DataSet ds;
+            string m_strCurError;
+            string sCdtn = "";
+            string sBegin = "", sEnd = "";
+
+            sCdtn = ("where (BZ='0' or BZ='1' or BZ='2') and substr(A.ZBS_BH, 1, 3)='" 
+                + _sPL + "'");
+
+            if (this.rdbtnTime_Q.Checked)
+            {
+                if (this.uldtpBegin_Q.DateTime > new System.DateTime(2056, 8, 1)) this.uldtpBegin_Q.DateTime = new System.DateTime(2056, 8, 1);
+                if (this.uldtpEnd_Q.DateTime > new System.DateTime(2056, 8, 1)) this.uldtpEnd_Q.DateTime = new System.DateTime(2056, 8, 1);
+
+                if (this.uldtpBegin_Q.DateTime > this.uldtpEnd_Q.DateTime)
+                {
+                    System.Windows.Forms.MessageBox.Show("请选择正确的时间范围！");
+                    this.uldtpEnd_Q.Focus();
+                    return;
+                }
+                sBegin = this.uldtpBegin_Q.DateTime.ToString("yyyy-MM-dd") + " 00:00:00";
+                sEnd = this.uldtpEnd_Q.DateTime.ToString("yyyy-MM-dd") + " 23:59:59";
+                sCdtn = sCdtn + " and A.RECORDTIME between to_date('" + sBegin + "', 'yyyy-mm-dd hh24:mi:ss') and to_date('" + sEnd + "', 'yyyy-mm-dd hh24:mi:ss')";
+            }
+            else if (this.rdbtnBH_Q.Checked)
+            {
+                if (this.ultxtBH_Q.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的质保书编号！");
+                    this.ultxtBH_Q.Focus();
+                    return;
+                }
+                sCdtn = sCdtn + " and A.ZBS_BH like '%" + this.ultxtBH_Q.Text.Trim().ToUpper().Replace("'", "''") + "%'";
+            }
+            else if (this.rdbtnSendID_Q.Checked)
+            {
+                if (this.ultxtSendID_Q.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的发货号！");
+                    this.ultxtSendID_Q.Focus();
+                    return;
+                }
+                sCdtn = sCdtn + " and A.SENDID like '%" + this.ultxtSendID_Q.Text.Trim().ToUpper().Replace("'", "''") + "%'";
+            }
+            else if (this.rdbtnVecihle_Q.Checked)
+            {
+                if (this.ultxtVecihle_Q.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的车号！");
+                    this.ultxtVecihle_Q.Focus();
+                    return;
+                }
+                sCdtn = sCdtn + " and B.CARNO like '%" + this.ultxtVecihle_Q.Text.Trim().ToUpper().Replace("'", "''") + "%'";
+            }
+            else
+            {
+                if (this.ultxtPactNo_Q.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的合同号！");
+                    this.ultxtPactNo_Q.Focus();
+                    return;
+                }
+                sCdtn = sCdtn + " and B.PACTID like '%" + this.ultxtPactNo_Q.Text.Trim().ToUpper().Replace("'", "''") + "%'";
+            }
+
+            try
+            {
+                m_strCurError = "";
+                ds = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBSRec", new object[] { sCdtn }, ref m_strCurError) as DataSet;
+                if (ds != null)
+                {
+                    this.ultraGrid1.DataSource = ds;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+
+        }
+
+        private void ulchkP_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.ulchkP.Checked)
+            {
+                this.ulchkLu.Enabled = true;
+                this.ulchkW.Enabled = true;
+            }
+            else
+            {
+                this.ulchkLu.Enabled = false;
+                this.ulchkW.Enabled = false;
+                this.ulchkL.Enabled = false;
+                this.ulchkLu.Checked = false;
+                this.ulchkW.Checked = false;
+                this.ulchkL.Checked = false;
+            }
+        }
+
+        private void ulchkW_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.ulchkW.Checked)
+            {
+                this.ulchkL.Enabled = true;
+            }
+            else
+            {
+                this.ulchkL.Enabled = false;
+                this.ulchkL.Checked = false;
+            }
+        }
+
+        //获取合同备料注意事项
+        private void GetPactDetail(string strID)
+        {
+            try
+            {
+                string _kcname = "kch_turnoffsendlist";
+                if (_sPL == "HB1")
+                {
+                    _kcname = "kch_turnoffsendlist";
+                }
+                else if (_sPL == "ZB1")
+                {
+                    _kcname = "kcz_turnoffsendlist";
+                }
+                string m_strCurError = "";
+                object objInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "GetPactRemark", new object[] { strID, _kcname }, ref m_strCurError) as object;
+
+
+                int i = 0;
+                string strTemp = "";
+                if (m_strCurError == "")
+                {
+                    DataTable table = (objInfo as DataSet).Tables[0];
+                    for (i = 0; i < table.Rows.Count; i++)
+                    {
+                        strTemp += (i + 1).ToString() + "、 ";
+                        if (table.Rows[i][0] != DBNull.Value)
+                        {
+                            strTemp += "备注：" + table.Rows[i][0].ToString();
+                            strTemp += "\n";
+                        }
+
+                        if (table.Rows[i][1] != DBNull.Value)
+                        {
+                            strTemp += table.Rows[i][1].ToString();
+                            strTemp += "\n";
+                        }
+                    }
+                    richTextBox1.Text = strTemp;
+                }
+            }
+            catch
+            {
+                richTextBox1.Clear();
+            }
+        }
+
+        private void ulgridFHD_AfterRowActivate(object sender, System.EventArgs e)
+        {
+            string sTemplateName = "";
+            string sSteelName = "";
+            string sSendID = "", sForStandard = "", sForCutState = "";
+
+            if (ulgridFHD.ActiveRow.HasChild())
+            {
+                sTemplateName = ulgridFHD.ActiveRow.Cells["ZBSTEMPLET"].Text;
+                sSendID = ulgridFHD.ActiveRow.Cells[0].Text;
+                sSteelName = ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["STEELNAME"].Text;
+                sForStandard = ulgridFHD.ActiveRow.Cells["STAND_ID"].Text;
+                sForCutState = ulgridFHD.ActiveRow.Cells["CUT_ID"].Text;
+                ulgridFHD.ActiveRow.ExpandAll();
+            }
+            else
+            {
+                sTemplateName = ulgridFHD.ActiveRow.ParentRow.Cells["ZBSTEMPLET"].Text;
+                sSendID = ulgridFHD.ActiveRow.ParentRow.Cells[0].Text;
+                sSteelName = ulgridFHD.ActiveRow.Cells["STEELNAME"].Text;
+                sForStandard = ulgridFHD.ActiveRow.ParentRow.Cells["STAND_ID"].Text;
+                sForCutState = ulgridFHD.ActiveRow.ParentRow.Cells["CUT_ID"].Text;
+            }
+
+            if (this.chkFilterMB.Checked)
+                InitMBCombox(sForStandard, sSteelName, sForCutState);
+            else
+                InitMBCombox("", "", "");
+
+            this.ulcmbZBSMB.Text = sTemplateName;
+
+            if (uloptsDSource.Value.ToString() != "9")
+            {
+                if (sCurSendID != sSendID)
+                {
+                    sCurSendID = sSendID;
+                    InitShipGrid(sSteelName, uloptsDSource.Value.ToString() == "1");
+                }
+            }
+        }
+
+        #endregion
+
+        #region buttons
+
+        private void reBuldZBS()
+        {
+            try
+            {
+                string sDescription = "";
+                string sMemoInxls = "";
+                string sTemplet = "";
+                string sMemo;
+                if (((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).Rows.Count == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("请选择需要形成的质保书记录！");
+                    return;
+                }
+
+                if (((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["BZ"].Text == "已发送")
+                {
+                    System.Windows.Forms.MessageBox.Show("该质保书已发送不可以修改，如需要请负责人同意废除后，重新增加一张新的质保书！");
+                    return;
+                }
+
+                sMemoInxls = ultxtMemoInXls.Text.Trim();
+                if (ultxtMemo.Text != "")
+                {
+                    if (sMemoInxls == "")
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("请输入备注在Excel表格中的列行！");
+                        return;
+                    }
+
+                    bool isColError = false;
+                    int colLet = 0;
+
+                    for (int i = 0; i < sMemoInxls.Length; i++)
+                    {
+                        if (sMemoInxls[i] > '/' && sMemoInxls[i] < ':')
+                        {
+                            colLet = i;
+                            break;
+                        }
+                        else if (sMemoInxls[i] > '@' && sMemoInxls[i] < '[')
+                            continue;
+                        else
+                        {
+                            isColError = true;
+                            break;
+                        }
+                    }
+
+                    if (isColError)
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("请输入正确的列行！");
+                        return;
+                    }
+
+                    if (colLet > 2)
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("列的值不能超过两位！");
+                        return;
+                    }
+                    else if (colLet == 2)
+                    {
+                        if ((sMemoInxls[0] == 'I' && sMemoInxls[1] > 'V') || (sMemoInxls[0] > 'I'))
+                        {
+                            ultxtMemoInXls.Focus();
+                            System.Windows.Forms.MessageBox.Show("列的值不能超过Excel的最大列数！");
+                            return;
+                        }
+                    }
+                    else if (colLet == 0)
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("必须指定列的值！");
+                        return;
+                    }
+
+                    if (!Globals.IsInt32(sMemoInxls.Substring(colLet)))
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("行的值不正确！");
+                        return;
+                    }
+
+                    if (int.Parse(sMemoInxls.Substring(colLet)) > 1000)
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("行的值不可超过1000！");
+                        return;
+                    }
+                }
+
+                sDescription = ultxtDescription.Text.Trim();
+                sTemplet = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[2].Text;
+                sMemo = ultxtMemo.Text.Trim();
+
+                if (System.Windows.Forms.MessageBox.Show("您确定要形成所选定的质保书？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    string sCorrectID = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[0].Text;
+                    string sSendID = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[3].Text;
+
+
+                    //是否添加nstead
+                    bool blFixlNstead = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["ISADDITION"].Text == "1";
+                    //修订后的nstead钢种
+                    string sInsteadSteelName = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["INSTEADSTEELNAME"].Text;
+                    //修订后的nstead标准
+                    string sInsteadStandard = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["INSTEADSTANDARDDOC"].Text;
+                    string isMpPhy = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["ISMATCHPHY"].Text;
+                    string isTest = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["TTYPE"].Text;
+
+                    string m_strCurError = "";
+                    object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "reBuldZBS", new object[] {
+                    sCorrectID, sSendID, sDescription, sTemplet, sMemo, sMemoInxls, blFixlNstead, sInsteadSteelName, sInsteadStandard, isMpPhy, isTest}, ref m_strCurError) as object;
+                    if (m_strCurError == "")
+                    {
+                        if (int.Parse(objXh.ToString()) > 0)
+                        {
+
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["DESCRIPTION"].Value = sDescription;
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["TEMPLATENO"].Value = sTemplet;
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["MEMO"].Value = sMemo;
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["MEMOINXLSCOL"].Value = sMemoInxls;
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["RECORDTIME"].Value = DateTime.Now;
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["BZ"].Value = "已确认";
+
+                            System.Windows.Forms.MessageBox.Show("操作完成！");
+                        }
+                        else
+                        {
+                            System.Windows.Forms.MessageBox.Show("操作失败！");
+                        }
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("操作失败！");
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+        }
+
+        #endregion
+    }
+}

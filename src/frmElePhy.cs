@@ -1438,6 +1438,49 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
         }
 
+        private void EleDataSave()
+        {
+            string errorinfo = "";
+            object[] oPraValue = new object[5];
+            oPraValue[0] = this.uGrdEle.ActiveRow.Cells["ROLLNO"].Value.ToString();
+            oPraValue[1] = this.uGrdEle.ActiveRow.Cells["HIC"].Value.ToString();
+            oPraValue[2] = this.uGrdEle.ActiveRow.Cells["SCM_ID"].Value.ToString();
+            oPraValue[3] = this.uGrdEle.ActiveRow.Cells["VAL"].Value.ToString();
+            oPraValue[4] = Environment.UserName;
+            string result;
+
+            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+                "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveEleData", new object[] { oPraValue }, ref errorinfo);
+            if (errorinfo != "")
+            {
+                MessageBox.Show(errorinfo);
+            }
+        }
+
+        private void PhyDataSave()
+        {
+            string errorinfo = "";
+            object[] oPraValue = new object[10];
+            oPraValue[0] = this.uGrdPhy.ActiveRow.Cells["P_MB_CB_ID"].Value.ToString();
+            oPraValue[1] = this.uGrdPhy.ActiveRow.Cells["PHYTESTCODE"].Value.ToString();
+            oPraValue[2] = this.uGrdPhy.ActiveRow.Cells["STEELNAME"].Value.ToString();
+            oPraValue[3] = this.uGrdPhy.ActiveRow.Cells["SPEC"].Value.ToString();
+            oPraValue[4] = this.uGrdPhy.ActiveRow.Cells["STANDARDDOC"].Value.ToString();
+            oPraValue[5] = this.uGrdPhy.ActiveRow.Cells["VAL1"].Value.ToString();
+            oPraValue[6] = this.uGrdPhy.ActiveRow.Cells["VAL2"].Value.ToString();
+            oPraValue[7] = this.uGrdPhy.ActiveRow.Cells["VAL3"].Value.ToString();
+            oPraValue[8] = this.uGrdPhy.ActiveRow.Cells["AVGVAL"].Value.ToString();
+            oPraValue[9] = Environment.UserName;
+            string result;
+
+            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+                "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SavePhyData", new object[] { oPraValue }, ref errorinfo);
+            if (errorinfo != "")
+            {
+                MessageBox.Show(errorinfo);
+            }
+        }
+
         private void DataQuery()
         {
             string strSql = "";

@@ -254,6 +254,67 @@ namespace Core.TelreNex.Client.ZLGL.XC
             }
         }
         #endregion
+        #region 保存数据
+        private void uTxtSendId_Leave(object sender, EventArgs e)
+        {
+            QueryDetailData(this.uTxtSendId.Text.Trim());
+        }
+
+        private void MainDataSave()
+        {
+            string sOldSendid = oldMainobj[0] == null ? "" : oldMainobj[0].ToString().Trim();
+            object[] obj = new object[] { sOldSendid, sSendid, this.uTxtPactid.Text.Trim(), this.uTxtSubscriber.Text.Trim(),
+                this.uTxtConsignee.Text.Trim(), this.uTxtCarNo.Text.Trim(), this.uTxtWeight.Text.Trim(), this.uTxtUserNo.Text.Trim() };
+            try
+            {
+                string errText = "";
+                ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveZbsData", new object[] { obj }, ref errText);
+                if (errText != "")
+                {
+                    MessageBox.Show(errText);
+                    return;
+                }
+                oldMainobj[0] = sSendid;
+                foreach (UltraGridRow row in this.uGrdMain.Rows)
+                {
+                    if (row.Cells["SENDID"].Text != sOldSendid) continue;
+                    row.Cells["SENDID"].Value = sSendid;
+                    row.Cells["PACTID"].Value = obj[2];
+                    row.Cells["SUBSCRIBER"].Value = obj[3];
+                    row.Cells["CONSIGNEE"].Value = obj[4];
+                    row.Cells["CARNO"].Value = obj[5];
+                    row.Cells["WEIGHT"].Value = obj[6];
+                    row.Cells["CUTSTATE"].Value = obj[7];
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void DetailDataSave()
+        {
+            object[] obj = new object[] { sSendid, oldDetailobj[0] == null ? "" : oldDetailobj[0].ToString(), this.uTxtRoll.Text.Trim(),
+                this.uTxtSteelName.Text.Trim(), this.uTxtSpec.Text.Trim(), this.uTxtQuantity.Text.Trim(), this.uTxtLength.Text.Trim() };
+            try
+            {
+                string errText = "";
+                ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveZbsDetailData", new object[] { obj }, ref errText);
+                if (errText != "")
+                {
+                    MessageBox.Show(errText);
+                    return;
+                }
+                QueryDetailData(sSendid);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        #endregion
+
         private void uGrdMain_InitializeRow(object sender, InitializeRowEventArgs e)
         {
             e.Row.Cells["SENDID"].Row.RowSelectorAppearance.BackColor = e.Row.Cells["BZ"].Text == "2" ? System.Drawing.Color.Red : System.Drawing.Color.GreenYellow;

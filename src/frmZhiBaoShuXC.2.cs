@@ -11,7 +11,7 @@ using Infragistics.Win;
 using Core.Mes.ClientFrameWork;
 using Core.TelreNex.Client.ZLGL.Common;
 using PO.XLS.OPT;
-using Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 #endregion
@@ -337,9 +337,257 @@ namespace Core.TelreNex.Client.ZLGL.XC
             }
         }
 
+
+        private void ulgridFHD_BeforeRowDeactivate(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (ulgridFHD.ActiveRow != null && ulgridFHD.ActiveRow.HasChild())
+                ulgridFHD.ActiveRow.Expanded = false;
+        }
+
+        private void chkFilterMB_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (ulgridFHD.ActiveRow != null)
+                ulgridFHD_AfterRowActivate(sender, e);
+        }
+
+        private void ulcmbZBSMB_ValueChanged(object sender, System.EventArgs e)
+        {
+            label2.Text = ulcmbZBSMB.SelectedRow != null && ulcmbZBSMB.SelectedRow.Cells["ISVALID"].Text == "0" ? "此模板已失效!" : "";
+        }
+
+        private void ultraGrid1_AfterRowActivate(object sender, System.EventArgs e)
+        {
+            if (ultraGrid1.ActiveRow == null)
+                return;
+            ultxtZBSBH.Text = ultraGrid1.ActiveRow.Cells["ZBS_BH"].Text;
+            ultxtDescription.Text = ultraGrid1.ActiveRow.Cells["DESCRIPTION"].Text;
+            ulcmbZBSMB.Value = ultraGrid1.ActiveRow.Cells["TEMPLATENO"].Text;
+            ultxtMemo.Text = ultraGrid1.ActiveRow.Cells["MEMO"].Text;
+            ultxtMemoInXls.Text = ultraGrid1.ActiveRow.Cells["MEMOINXLSCOL"].Text;
+        }
+
+        private void ultraGrid1_InitializeRow(object sender, InitializeRowEventArgs e)
+        {
+            e.Row.RowSelectorAppearance.BackColor = e.Row.Cells["BZ"].Text == "已发送" ? System.Drawing.Color.Red : System.Drawing.Color.GreenYellow;
+        }
+
+        private void ultraExpandableGroupBox3_ExpandedStateChanged(object sender, System.EventArgs e)
+        {
+            if (ultraExpandableGroupBox3.Expanded && ultraGrid1.ActiveRow != null)
+                GetPactDetail(ultraGrid1.ActiveRow.Cells["SENDID"].Text);
+        }
+
+        private void frmZhiBaoShu_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            //删除生成的临时质保书文件
+            if (_URl == "")
+                return;
+            int n = int.Parse(System.IO.Path.GetFileNameWithoutExtension(_URl).Substring(3));
+            string sPair = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_URl), "zbs" + (n % 2 == 1 ? n + 1 : n - 1));
+            foreach (string sFile in new string[] { _URl, sPair + ".xls", System.IO.Path.ChangeExtension(_URl, ".htm"), sPair + ".htm" })
+                System.IO.File.Delete(sFile);
+        }
+
+        private void btnRefresh_Click(object sender, System.EventArgs e)
+        {
+            string sBegin = "", sEnd = "", sSendID = "", sPactNo = "";
+            if (this.rdbthSendTime.Checked)
+            {
+                if (this.uldtpFHSJ_S.DateTime > new System.DateTime(2056, 8, 1)) this.uldtpFHSJ_S.DateTime = new System.DateTime(2056, 8, 1);
+                if (this.uldtpFHSJ_E.DateTime > new System.DateTime(2056, 8, 1)) this.uldtpFHSJ_E.DateTime = new System.DateTime(2056, 8, 1);
+
+                if (this.uldtpFHSJ_S.DateTime > this.uldtpFHSJ_E.DateTime)
+                {
+                    System.Windows.Forms.MessageBox.Show("请选择正确的时间范围！");
+                    this.uldtpFHSJ_E.Focus();
+                    return;
+                }
+                sBegin = this.uldtpFHSJ_S.DateTime.ToString("yyyy-MM-dd") + " 00:00:00";
+                sEnd = this.uldtpFHSJ_E.DateTime.ToString("yyyy-MM-dd") + " 23:59:59";
+            }
+            else if (this.rdbtnSendID.Checked)
+            {
+                if (this.ultxtSendID.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的发货号！");
+                    this.ultxtSendID.Focus();
+                    return;
+                }
+                sSendID = this.ultxtSendID.Text.Trim().ToUpper();
+            }
+            else
+            {
+                if (this.ultxtPactNo.Text.Trim() == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("请输入要查找的合同号！");
+                    this.ultxtPactNo.Focus();
+                    return;
+                }
+                sPactNo = this.ultxtPactNo.Text.Trim().ToUpper();
+            }
+
+            try
+            {
+                string m_strCurError = "";
+                DataSet ds = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getSendRec", new object[] { sBegin, sEnd, sSendID, sPactNo }, ref m_strCurError) as DataSet;
+                if (ds != null)
+                {
+                    sCurSendID = "";
+                    this.ulgridFHD.DataSource = ds;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+        }
+
+        //多牌号认证：待选信息
+        private void InitShipGrid(string sSteelName, bool isVirtual)
+        {
+            try
+            {
+                string m_strCurError = "";
+                DataSet ds = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getAttestationRec", new object[] { sSteelName, isVirtual }, ref m_strCurError) as DataSet;
+                if (ds != null)
+                {
+                    DataTable dtReady = ds.Tables[0].Clone();
+                    dtReady.Columns.Add("TEMPLATENO");
+                    dtReady.Columns.Add("ISMATCHPHY");
+                    ulgrid_wait.DataSource = ds.Tables[0];
+                    ulgrid_ready.DataSource = dtReady;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnIn_Click(object sender, System.EventArgs e)
+        {
+            if (ulgrid_wait.ActiveRow != null)
+                MoveShipRow(ulgrid_wait, ulgrid_ready, ulgrid_wait.ActiveRow);
+        }
+
+        private void btnOut_Click(object sender, System.EventArgs e)
+        {
+            if (ulgrid_ready.ActiveRow != null)
+                MoveShipRow(ulgrid_ready, ulgrid_wait, ulgrid_ready.ActiveRow);
+        }
+
+        private void btnInAll_Click(object sender, System.EventArgs e)
+        {
+            while (ulgrid_wait.Rows.Count > 0)
+                MoveShipRow(ulgrid_wait, ulgrid_ready, ulgrid_wait.Rows[0]);
+        }
+
+        private void btnOutAll_Click(object sender, System.EventArgs e)
+        {
+            while (ulgrid_ready.Rows.Count > 0)
+                MoveShipRow(ulgrid_ready, ulgrid_wait, ulgrid_ready.Rows[0]);
+        }
+
+        private void MoveShipRow(UltraGrid gridFrom, UltraGrid gridTo, UltraGridRow row)
+        {
+            DataTable dtTo = (DataTable)gridTo.DataSource;
+            DataRow dr = dtTo.NewRow();
+            foreach (DataColumn col in ((DataTable)ulgrid_wait.DataSource).Columns)
+                dr[col.ColumnName] = row.Cells[col.ColumnName].Value;
+            dtTo.Rows.Add(dr);
+            row.Delete(false);
+        }
+
+        private void ulgrid_ready_InitializeRow(object sender, InitializeRowEventArgs e)
+        {
+            if (e.Row.Cells["TEMPLATENO"].Text == "")
+                e.Row.Cells["TEMPLATENO"].Value = ulcmbZBSMB.Value;
+            if (e.Row.Cells["ISMATCHPHY"].Text == "")
+                e.Row.Cells["ISMATCHPHY"].Value = "0";
+        }
         #endregion
 
         #region buttons
+
+        /// <summary>
+        /// 检查备注在Excel表格中的列行，不正确时提示并返回 false
+        /// </summary>
+        private bool checkMemoInXls()
+        {
+            string sMemoInxls = ultxtMemoInXls.Text.Trim();
+            if (ultxtMemo.Text != "")
+            {
+                if (sMemoInxls == "")
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("请输入备注在Excel表格中的列行！");
+                    return false;
+                }
+
+                bool isColError = false;
+                int colLet = 0;
+
+                for (int i = 0; i < sMemoInxls.Length; i++)
+                {
+                    if (sMemoInxls[i] > '/' && sMemoInxls[i] < ':')
+                    {
+                        colLet = i;
+                        break;
+                    }
+                    else if (sMemoInxls[i] > '@' && sMemoInxls[i] < '[')
+                        continue;
+                    else
+                    {
+                        isColError = true;
+                        break;
+                    }
+                }
+
+                if (isColError)
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("请输入正确的列行！");
+                    return false;
+                }
+
+                if (colLet > 2)
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("列的值不能超过两位！");
+                    return false;
+                }
+                else if (colLet == 2)
+                {
+                    if ((sMemoInxls[0] == 'I' && sMemoInxls[1] > 'V') || (sMemoInxls[0] > 'I'))
+                    {
+                        ultxtMemoInXls.Focus();
+                        System.Windows.Forms.MessageBox.Show("列的值不能超过Excel的最大列数！");
+                        return false;
+                    }
+                }
+                else if (colLet == 0)
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("必须指定列的值！");
+                    return false;
+                }
+
+                if (!Globals.IsInt32(sMemoInxls.Substring(colLet)))
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("行的值不正确！");
+                    return false;
+                }
+
+                if (int.Parse(sMemoInxls.Substring(colLet)) > 1000)
+                {
+                    ultxtMemoInXls.Focus();
+                    System.Windows.Forms.MessageBox.Show("行的值不可超过1000！");
+                    return false;
+                }
+            }
+            return true;
+        }
 
         private void reBuldZBS()
         {
@@ -362,77 +610,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 }
 
                 sMemoInxls = ultxtMemoInXls.Text.Trim();
-                if (ultxtMemo.Text != "")
-                {
-                    if (sMemoInxls == "")
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("请输入备注在Excel表格中的列行！");
-                        return;
-                    }
-
-                    bool isColError = false;
-                    int colLet = 0;
-
-                    for (int i = 0; i < sMemoInxls.Length; i++)
-                    {
-                        if (sMemoInxls[i] > '/' && sMemoInxls[i] < ':')
-                        {
-                            colLet = i;
-                            break;
-                        }
-                        else if (sMemoInxls[i] > '@' && sMemoInxls[i] < '[')
-                            continue;
-                        else
-                        {
-                            isColError = true;
-                            break;
-                        }
-                    }
-
-                    if (isColError)
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("请输入正确的列行！");
-                        return;
-                    }
-
-                    if (colLet > 2)
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("列的值不能超过两位！");
-                        return;
-                    }
-                    else if (colLet == 2)
-                    {
-                        if ((sMemoInxls[0] == 'I' && sMemoInxls[1] > 'V') || (sMemoInxls[0] > 'I'))
-                        {
-                            ultxtMemoInXls.Focus();
-                            System.Windows.Forms.MessageBox.Show("列的值不能超过Excel的最大列数！");
-                            return;
-                        }
-                    }
-                    else if (colLet == 0)
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("必须指定列的值！");
-                        return;
-                    }
-
-                    if (!Globals.IsInt32(sMemoInxls.Substring(colLet)))
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("行的值不正确！");
-                        return;
-                    }
-
-                    if (int.Parse(sMemoInxls.Substring(colLet)) > 1000)
-                    {
-                        ultxtMemoInXls.Focus();
-                        System.Windows.Forms.MessageBox.Show("行的值不可超过1000！");
-                        return;
-                    }
-                }
+                if (!checkMemoInXls())
+                    return;
 
                 sDescription = ultxtDescription.Text.Trim();
                 sTemplet = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[2].Text;
@@ -474,6 +653,85 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         {
                             System.Windows.Forms.MessageBox.Show("操作失败！");
                         }
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("操作失败！");
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void addZBS()
+        {
+            try
+            {
+                if (ulgridFHD.ActiveRow == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("请选择需要形成质保书的发货单！");
+                    return;
+                }
+                if (!checkMemoInXls())
+                    return;
+
+                UltraGridRow rowSend = ulgridFHD.ActiveRow.ParentRow == null ? ulgridFHD.ActiveRow : ulgridFHD.ActiveRow.ParentRow;
+                string sSendID = rowSend.Cells["SENDID"].Text;
+                string sTemplet = ulcmbZBSMB.Value == null ? "" : ulcmbZBSMB.Value.ToString();
+
+                //主质保书，及每条已选的多牌号认证一张附加质保书
+                System.Collections.ArrayList alZBS = new System.Collections.ArrayList();
+                alZBS.Add(new object[] { sTemplet, false, "", "", "0" });
+                foreach (UltraGridRow row in ulgrid_ready.Rows)
+                    alZBS.Add(new object[] { row.Cells["TEMPLATENO"].Text, true, row.Cells["STEELNAME"].Text, row.Cells["STANDARDDOC"].Text, row.Cells["ISMATCHPHY"].Text });
+
+                string sZBSBH = "";
+                foreach (object[] oZBS in alZBS)
+                {
+                    string m_strCurError = "";
+                    object objBH = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "addZBS", new object[] {
+                    _sPL, sSendID, oZBS[0], ultxtDescription.Text.Trim(), ultxtMemo.Text.Trim(), ultxtMemoInXls.Text.Trim(),
+                    ulchkP.Checked, ulchkLu.Checked, ulchkW.Checked, ulchkL.Checked, oZBS[1], oZBS[2], oZBS[3], oZBS[4]}, ref m_strCurError);
+                    if (m_strCurError != "")
+                    {
+                        System.Windows.Forms.MessageBox.Show("操作失败！" + m_strCurError);
+                        break;
+                    }
+                    if (sZBSBH == "")
+                        sZBSBH = objBH.ToString();
+                }
+
+                QueryGrid1Data();
+                ultxtZBSBH.Text = sZBSBH;
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void delZBS()
+        {
+            try
+            {
+                if (ultraGrid1.ActiveRow == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("请选择需要废除的质保书记录！");
+                    return;
+                }
+
+                if (System.Windows.Forms.MessageBox.Show("您确定要废除所选定的质保书？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    string m_strCurError = "";
+                    object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "delZBS", new object[] { ultraGrid1.ActiveRow.Cells[0].Text }, ref m_strCurError);
+                    if (m_strCurError == "" && int.Parse(objXh.ToString()) > 0)
+                    {
+                        int _PreDelRowIndex = ultraGrid1.ActiveRow.Index;
+                        ultraGrid1.ActiveRow.Delete(false);
+                        Globals.GridAfterDelRow_ReSelectRow(ref ultraGrid1, _PreDelRowIndex);
                     }
                     else
                     {

@@ -222,10 +222,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // The workbook reference is released before Quit, and the
                                     // application reference after it. GC.Collect then finalizes
                                     // any other wrappers still holding the instance.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
                                     xlWorkbook2 = null;
                                     xlApp.Quit();
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                     xlApp = null;
                                     System.GC.Collect();
                                 }
@@ -256,10 +256,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     if (objFrmIEBrowser.xlApp != null)
                     {
                         objFrmIEBrowser.xlWb.Save();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(objFrmIEBrowser.xlWb);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(objFrmIEBrowser.xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objFrmIEBrowser.xlWb);
                         objFrmIEBrowser.xlWb = null;
                         objFrmIEBrowser.xlApp.Quit();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(objFrmIEBrowser.xlApp);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(objFrmIEBrowser.xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objFrmIEBrowser.xlApp);
                         objFrmIEBrowser.xlApp = null;
                         GC.Collect();
                     }
@@ -458,10 +458,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value);
 
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
                                     xlWorkbook2 = null;
                                     xlApp.Quit();
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                     xlApp = null;
                                     System.GC.Collect();
                                 }
@@ -483,6 +483,23 @@ namespace Core.TelreNex.Client.ZLGL.XC
             catch
             {
               
+            }
+        }
+        /// <summary>
+        /// 结束在两个时间之间启动的Excel进程
+        /// </summary>
+        private void KillExcelProcess(DateTime time1, DateTime time2)
+        {
+            DateTime dtBegin = time1 < time2 ? time1 : time2;
+            DateTime dtEnd = time1 < time2 ? time2 : time1;
+            foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName("EXCEL"))
+            {
+                try
+                {
+                    if (p.StartTime >= dtBegin && p.StartTime <= dtEnd)
+                        p.Kill();
+                }
+                catch { }
             }
         }
         #endregion

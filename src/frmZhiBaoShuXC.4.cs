@@ -4,6 +4,7 @@ using System.IO;
 using System.Collections;
 using System.Reflection;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -152,8 +153,9 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
                                     // Sheet numbers are 1-based. Without a nameplate sheet, sheet
                                     // 1 is the page template and is copied onto sheets
-                                    // 2..NewSheetCount. With one, sheet 1 is left as is and sheet
-                                    // 2 is copied onto 3..NewSheetCount.
+                                    // 2..NewSheetCount. With one, the pages come in pairs as in
+                                    // preview: sheet 1 goes to the odd sheets 3, 5, ... and sheet 2
+                                    // to the even sheets 4, 6, ...
                                     int CopySheetStart = 1;//起始sheet
                                     int CopySheetEnd = 2;//目标起始sheet
                                     #region 主Sheet即铭牌Sheet
@@ -170,6 +172,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // target sheet.
                                     for (int i = CopySheetEnd; i < NewSheetCount + 1; i++)
                                     {
+                                        CopySheetStart = bMPYJ ? 2 - i % 2 : 1;
                                         //从起始sheet复制内容到i
                                         ((Excel.Worksheet)workbook.Sheets[CopySheetStart]).Cells.Copy(Missing.Value);
                                         ((Excel.Worksheet)workbook.Sheets[i]).Paste(Missing.Value, Missing.Value);
@@ -219,7 +222,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // wrappers.
                                     if (workbook != null)
                                     {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                                         workbook = null;
                                     }
                                     ///关闭进程
@@ -227,7 +230,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     applicationClass.Quit();
 
 
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(applicationClass);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(applicationClass)) System.Runtime.InteropServices.Marshal.ReleaseComObject(applicationClass);
                                     applicationClass = null;
                                     System.GC.Collect();
                                     #endregion
@@ -348,14 +351,14 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                 ultraToolbarsManager1.Toolbars[0].Tools["tlContainer"].SharedProps.Visible = false;
                                 #region 释放
                                 //释放workbook
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlWb);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(dlg.xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlWb);
                                 // Nulling the viewer's fields here is what makes the block after
                                 // the prompt skip on this path.
                                 dlg.xlWb = null;
 
                                 ///关闭进程
                                 ((Excel._Application)dlg.xlApp).Quit();
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlApp);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(dlg.xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlApp);
                                 dlg.xlApp = null;
                                 System.GC.Collect();
                                 #endregion
@@ -378,12 +381,12 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         dlg.xlWb.Save();
 
                         //释放workbook
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlWb);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(dlg.xlWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlWb);
                         dlg.xlWb = null;
 
                         ///关闭进程
                         ((Excel._Application)dlg.xlApp).Quit();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlApp);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(dlg.xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(dlg.xlApp);
                         dlg.xlApp = null;
                         System.GC.Collect();
                     }
@@ -562,11 +565,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     if (bMPYJ)
                                     {
                                         CopySheetStart++;
-                                        CopySheetEnd++;
-                                        // With a nameplate sheet the copy step becomes 2, so only
-                                        // every other sheet is a target. For NewSheetCount 6 the
-                                        // loop below copies sheet 2 onto sheets 3 and 5 only,
-                                        // while the edit method copies onto every sheet from 3 up.
+                                        CopySheetEnd += 2;
+                                        // With a nameplate sheet the pages come in pairs as in
+                                        // preview: sheet 1 goes to the odd sheets 3, 5, ... here,
+                                        // and the loop below copies sheet 2 onto 4, 6, ...
                                         CopyStep = 2;
                                         //复制sheet文件格式
 
@@ -610,6 +612,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         ((Excel.Worksheet)workbook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)workbook.Sheets[CopySheetStart]).PageSetup.FooterMargin; //设置页脚 
                                         ((Excel.Worksheet)workbook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)workbook.Sheets[CopySheetStart]).PageSetup.CenterHorizontally;//水平居中 
                                         ((Excel.Worksheet)workbook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)workbook.Sheets[CopySheetStart]).PageSetup.CenterVertically; //垂直居中
+                                        ((Excel.Worksheet)workbook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)workbook.Sheets[CopySheetStart]).PageSetup.PrintArea; //打印区域
                                     }
 
 
@@ -653,7 +656,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
                                     if (workbook != null)
                                     {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                                         workbook = null;
                                     }
                                     ///关闭进程
@@ -661,7 +664,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     applicationClass.Quit();
 
 
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(applicationClass);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(applicationClass)) System.Runtime.InteropServices.Marshal.ReleaseComObject(applicationClass);
                                     applicationClass = null;
                                     System.GC.Collect();
                                     //读取二进制
@@ -710,6 +713,16 @@ namespace Core.TelreNex.Client.ZLGL.XC
             }
             catch
             { }
+        }
+        /// <summary>
+        /// 列号、行号（从1开始）转为Excel地址，如 27,3 转为 AA3
+        /// </summary>
+        private string NumAddress2ExcelAddress(int col, int row)
+        {
+            string sCol = "";
+            for (; col > 0; col = (col - 1) / 26)
+                sCol = (char)('A' + (col - 1) % 26) + sCol;
+            return sCol + row.ToString();
         }
         #endregion
 

@@ -86,7 +86,9 @@ namespace ZLGL.XC.Tests
 
         static void AnswerDialogs()
         {
-            foreach (Form f in new List<Form>(ArrayCopy(Application.OpenForms)))
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms) forms.Add(f);
+            foreach (Form f in forms)
             {
                 if (!f.Modal || handled.Contains(f) || !f.Visible) continue;
                 handled.Add(f);
@@ -94,13 +96,6 @@ namespace ZLGL.XC.Tests
                 Shown.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 f.DialogResult = answers.Count > 0 ? answers.Dequeue()(f) : DialogResult.OK;
             }
-        }
-
-        static Form[] ArrayCopy(FormCollection forms)
-        {
-            Form[] copy = new Form[forms.Count];
-            forms.CopyTo(copy, 0);
-            return copy;
         }
 
         protected T Open<T>() where T : Form, new()

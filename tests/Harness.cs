@@ -113,6 +113,61 @@ namespace ZLGL.XC.Tests
             for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
+        /// <summary>Clicks the toolbar button of that key, as shown on the form.</summary>
+        protected static void Click(Control parent, string key)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                ToolStrip strip = c as ToolStrip;
+                if (strip != null && strip.Items.ContainsKey(key))
+                {
+                    strip.Items[key].PerformClick();
+                    Pump();
+                    return;
+                }
+                if (c.Controls.Count > 0 && FindStrip(c, key)) { Click(c, key); return; }
+            }
+            throw new InvalidOperationException("no toolbar button " + key);
+        }
+
+        static bool FindStrip(Control parent, string key)
+        {
+            foreach (Control c in parent.Controls)
+                if ((c is ToolStrip && ((ToolStrip)c).Items.ContainsKey(key)) || FindStrip(c, key)) return true;
+            return false;
+        }
+
+        /// <summary>The designer hides and disables some tools (rights are granted outside this client): show one.</summary>
+        protected static void Grant(Form form, string key)
+        {
+            Infragistics.Win.UltraWinToolbars.SharedProps props = Get<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(form, "ultraToolbarsManager1").Tools[key].SharedProps;
+            props.Enabled = true;
+            props.Visible = true;
+            Pump();
+        }
+
+        /// <summary>The designer hides, disables and collapses some panels (shown outside this client): show them.</summary>
+        protected static void Reveal(Form form, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                Infragistics.Win.Misc.UltraExpandableGroupBox box = Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, name);
+                box.Visible = true;
+                box.Enabled = true;
+                box.Expanded = true;
+            }
+            Pump();
+        }
+
+        /// <summary>Calls the server stand-in as the client does.</summary>
+        protected static object Server(string className, string method, params object[] args)
+        {
+            string err = "";
+            object result = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", className, method, args, ref err);
+            Assert.Equal("", err);
+            return result;
+        }
+
         /// <summary>A designer field of the form (controls are private, as the designer makes them).</summary>
         protected static T Get<T>(Form form, string name)
         {

@@ -1,22 +1,357 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Core.TelreNex.Client.ZLGL.Common;
 using Core.TelreNex.Client.ZLGL.XC;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZLGL.XC.Tests
 {
     public class ZhiBaoShuXCTests : FormTest
     {
+        static readonly string Today = DateTime.Today.ToString("yyMMdd");
+        frmZhiBaoShuXC form;
+        UltraGrid certificates;
+
+        void OpenForm()
+        {
+            form = Open<frmZhiBaoShuXC>();
+            certificates = Get<UltraGrid>(form, "ultraGrid1");
+            Reveal(form, "ultraExpandableGroupBox1", "ultraExpandableGroupBox2");
+        }
+
+        UltraGridRow Certificate(string number)
+        {
+            return certificates.Rows.Cast<UltraGridRow>().Single(r => r.Cells["ZBS_BH"].Text == "GX1" + Today + number);
+        }
+
+        UltraGrid RefreshShipments(string sendId)
+        {
+            Get<Button>(form, "btnRefresh").PerformClick();
+            Pump();
+            UltraGrid shipments = Get<UltraGrid>(form, "ulgridFHD");
+            if (sendId != null)
+            {
+                shipments.Rows.Cast<UltraGridRow>().Single(r => r.Cells["SENDID"].Text == sendId).Activate();
+                Pump();
+            }
+            return shipments;
+        }
+
+        string Cell(string zbsBh, string address)
+        {
+            DataTable rows = ((DataSet)Server("Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBS_DetailRec", zbsBh)).Tables[0];
+            return rows.Rows.Cast<DataRow>().Where(r => (string)r["SHEETCOLROW"] == address).Select(r => r["VAL"].ToString()).FirstOrDefault();
+        }
+
         [Fact]
-        public void Open_lists_todays_certificates_and_templates()
+        public void Open_lists_todays_certificates_templates_and_base_info()
         {
             Ui(() =>
             {
-                frmZhiBaoShuXC form = Open<frmZhiBaoShuXC>();
-                UltraGrid grid = Get<UltraGrid>(form, "ultraGrid1");
-                Assert.Equal(3, grid.Rows.Count);
+                OpenForm();
+                Assert.Equal(new[] { "已发送", "已确认", "未确认" }, certificates.Rows.Cast<UltraGridRow>().Select(r => r.Cells["BZ"].Text).OrderBy(t => t));
                 Assert.Equal(3, Get<UltraCombo>(form, "ulcmbZBSMB").Rows.Count);
+                Assert.True(Get<UltraComboEditor>(form, "ulcmeBaseInfo").Items.Count > 0);
                 Assert.Empty(Shown);
+            });
+        }
+
+        [Fact]
+        public void Query_by_number_and_empty_field_message()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Get<RadioButton>(form, "rdbtnBH_Q").Checked = true;
+                Get<UltraTextEditor>(form, "ultxtBH_Q").Text = Today + "002";
+                Click(form, "tlbtnQuery");
+                Assert.Equal("GX1" + Today + "002", certificates.Rows.Cast<UltraGridRow>().Single().Cells["ZBS_BH"].Text);
+
+                Get<UltraTextEditor>(form, "ultxtBH_Q").Text = " ";
+                Click(form, "tlbtnQuery");
+                Assert.Equal(new[] { "请输入要查找的质保书编号！" }, Shown);
+            });
+        }
+
+        [Fact]
+        public void Refresh_lists_shipments_and_activation_loads_templates_and_attestations()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                UltraGrid shipments = RefreshShipments("FHG100003");
+                Assert.Equal(5, shipments.Rows.Count);
+                Assert.True(shipments.ActiveRow.Expanded);
+                Assert.Equal(3, shipments.ActiveRow.ChildBands[0].Rows.Count);
+                UltraCombo templates = Get<UltraCombo>(form, "ulcmbZBSMB");
+                Assert.Equal("MB01", templates.Text);
+                Assert.Equal(3, templates.Rows.Count);
+                Assert.Equal("Q235B", Get<UltraGrid>(form, "ulgrid_wait").Rows.Cast<UltraGridRow>().Single().Cells["STEELNAME"].Text);
+
+                Get<CheckBox>(form, "chkFilterMB").Checked = true;
+                Pump();
+                Assert.Equal("MB01", templates.Rows.Cast<UltraGridRow>().Single().Cells["TBH"].Text);
+            });
+        }
+
+        [Fact]
+        public void Refresh_with_empty_send_id_tells_the_user()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Get<RadioButton>(form, "rdbtnSendID").Checked = true;
+                RefreshShipments(null);
+                Assert.Equal(new[] { "请输入要查找的发货号！" }, Shown);
+            });
+        }
+
+        [Fact]
+        public void Attestations_move_between_waiting_and_ready()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                RefreshShipments("FHG100001");
+                UltraGrid wait = Get<UltraGrid>(form, "ulgrid_wait"), ready = Get<UltraGrid>(form, "ulgrid_ready");
+                Assert.Equal(2, wait.Rows.Count);
+                wait.Rows[0].Activate();
+                Get<Button>(form, "btnIn").PerformClick();
+                Assert.Equal(1, wait.Rows.Count);
+                UltraGridRow moved = ready.Rows.Cast<UltraGridRow>().Single();
+                Assert.Equal("MB01", moved.Cells["TEMPLATENO"].Text);
+                Assert.Equal("0", moved.Cells["ISMATCHPHY"].Text);
+
+                Get<Button>(form, "btnInAll").PerformClick();
+                Assert.Equal(0, wait.Rows.Count);
+                Assert.Equal(2, ready.Rows.Count);
+                ready.Rows[0].Activate();
+                Get<Button>(form, "btnOut").PerformClick();
+                Assert.Equal(1, wait.Rows.Count);
+                Get<Button>(form, "btnOutAll").PerformClick();
+                Assert.Equal(2, wait.Rows.Count);
+                Assert.Equal(0, ready.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void Add_makes_a_certificate_and_one_additional_per_ready_attestation()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Grant(form, "tlbtnAdd");
+                RefreshShipments("FHG100004");
+                UltraGrid wait = Get<UltraGrid>(form, "ulgrid_wait");
+                wait.Rows[0].Activate();
+                string steel = wait.Rows[0].Cells["STEELNAME"].Text;
+                Get<Button>(form, "btnIn").PerformClick();
+                Get<UltraTextEditor>(form, "ultxtDescription").Text = "新增";
+                Click(form, "tlbtnAdd");
+
+                string number = Get<UltraTextEditor>(form, "ultxtZBSBH").Text;
+                Assert.StartsWith("GX1", number);
+                UltraGridRow[] added = certificates.Rows.Cast<UltraGridRow>().Where(r => r.Cells["SENDID"].Text == "FHG100004").ToArray();
+                Assert.Equal(2, added.Length);
+                Assert.Contains(added, r => r.Cells["ZBS_BH"].Text == number && r.Cells["BZ"].Text == "未确认" && r.Cells["TEMPLATENO"].Text == "MB01");
+                Assert.Contains(added, r => r.Cells["ISADDITION"].Text == "1" && r.Cells["INSTEADSTEELNAME"].Text == steel);
+                DataTable cells = ((DataSet)Server("Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBS_DetailRec", number)).Tables[0];
+                Assert.Contains(cells.Rows.Cast<DataRow>(), r => r["VAL"].ToString() == "FHG100004");
+            });
+        }
+
+        [Fact]
+        public void Add_without_a_shipment_tells_the_user()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Grant(form, "tlbtnAdd");
+                Click(form, "tlbtnAdd");
+                Assert.Equal(new[] { "请选择需要形成质保书的发货单！" }, Shown);
+                Assert.Equal(3, certificates.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void Confirm_marks_the_certificate_confirmed()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("001").Activate();
+                Pump();
+                Get<UltraTextEditor>(form, "ultxtDescription").Text = "已核对";
+                Answer(DialogResult.Yes);
+                Click(form, "tlbtnReBuild");
+                Assert.Equal(new[] { "您确定要形成所选定的质保书？", "操作完成！" }, Shown);
+                Assert.Equal("已确认", Certificate("001").Cells["BZ"].Text);
+                Click(form, "tlbtnQuery");
+                Assert.Equal("已核对", Certificate("001").Cells["DESCRIPTION"].Text);
+            });
+        }
+
+        [Theory]
+        [InlineData("", "请输入备注在Excel表格中的列行！")]
+        [InlineData("A-1", "请输入正确的列行！")]
+        [InlineData("ABC1", "列的值不能超过两位！")]
+        [InlineData("IW1", "列的值不能超过Excel的最大列数！")]
+        [InlineData("12", "必须指定列的值！")]
+        [InlineData("B1X", "行的值不正确！")]
+        [InlineData("B1001", "行的值不可超过1000！")]
+        public void Confirm_checks_the_memo_cell(string memoCell, string message)
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("001").Activate();
+                Pump();
+                Get<UltraTextEditor>(form, "ultxtMemo").Text = "备注";
+                Get<UltraTextEditor>(form, "ultxtMemoInXls").Text = memoCell;
+                Click(form, "tlbtnReBuild");
+                Assert.Equal(new[] { message }, Shown);
+                Assert.Equal("未确认", Certificate("001").Cells["BZ"].Text);
+            });
+        }
+
+        [Fact]
+        public void Void_removes_the_certificate_and_selects_the_next()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                UltraGridRow first = certificates.Rows[0];
+                string next = certificates.Rows[1].Cells["ZBS_BH"].Text;
+                first.Activate();
+                Pump();
+                Answer(DialogResult.Yes);
+                Click(form, "tlbtnDelete");
+                Assert.Equal(2, certificates.Rows.Count);
+                Assert.Equal(next, certificates.ActiveRow.Cells["ZBS_BH"].Text);
+                Click(form, "tlbtnQuery");
+                Assert.Equal(2, certificates.Rows.Count);
+            });
+        }
+
+        static string CellText(Excel.Workbook wb, int sheet, string address)
+        {
+            return (string)((Excel.Worksheet)wb.Sheets[sheet]).get_Range(address, address).Text;
+        }
+
+        [Fact]
+        public void Preview_opens_the_filled_two_page_certificate_with_pages_in_pairs()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("002").Activate();
+                int sheets = 0;
+                string[] titles = null;
+                Answer(f =>
+                {
+                    Excel.Workbook wb = ((frmIEBrowser)f).xlWb;
+                    sheets = wb.Sheets.Count;
+                    titles = Enumerable.Range(1, sheets).Select(i => CellText(wb, i, "A1")).ToArray();
+                    return DialogResult.OK;
+                });
+                Click(form, "tlbtnPreview");
+                Assert.Equal(4, sheets);
+                Assert.Equal(titles[0], titles[2]);
+                Assert.Equal(titles[1], titles[3]);
+                Assert.NotEqual(titles[0], titles[1]);
+            });
+        }
+
+        [Fact]
+        public void Edit_sends_the_changed_cells_back()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                string number = "GX1" + Today + "001";
+                Certificate("001").Activate();
+                string address = null;
+                Answer(f =>
+                {
+                    frmIEBrowser viewer = (frmIEBrowser)f;
+                    DataGridView sheet = viewer.Grids[0];
+                    DataGridViewCell cell = sheet.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .First(c => !c.ReadOnly && (string)c.Value == "华建南京江北项目部");
+                    address = sheet.Columns[cell.ColumnIndex].HeaderText + sheet.Rows[cell.RowIndex].HeaderCell.Value;
+                    cell.Value = "华建南京江北二期";
+                    return DialogResult.OK;
+                });
+                Answer(DialogResult.Yes);
+                Click(form, "tlbtnEditDetial");
+                Assert.Equal("操作成功！", Shown.Last());
+                Assert.Equal("华建南京江北二期", Cell(number, address));
+            });
+        }
+
+        [Fact]
+        public void Print_hands_the_filled_workbook_to_the_printer()
+        {
+            Ui(() =>
+            {
+                string log = Path.Combine(Path.GetTempPath(), "print.log");
+                File.Delete(log);
+                OpenForm();
+                Certificate("001").Activate();
+                Click(form, "tlbtnPrint");
+                Assert.Contains("zbs3.xls", File.ReadAllLines(log).Single());
+                Assert.Empty(Shown);
+            });
+        }
+
+        [Fact]
+        public void Send_uploads_the_certificate_and_marks_it_sent()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("001").Activate();
+                Click(form, "tlbtnAudit");
+                Assert.Empty(Shown);
+                Assert.Equal("已发送", Certificate("001").Cells["BZ"].Text);
+                Click(form, "tlbtnQuery");
+                Assert.Equal("已发送", Certificate("001").Cells["BZ"].Text);
+            });
+        }
+
+        [Fact]
+        public void Remarks_panel_shows_the_contract_remarks_when_expanded()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("001").Activate();
+                Get<UltraExpandableGroupBox>(form, "ultraExpandableGroupBox3").Expanded = true;
+                Pump();
+                Assert.Contains("备注：保证每捆标牌齐全", Get<RichTextBox>(form, "richTextBox1").Text);
+            });
+        }
+
+        [Fact]
+        public void Close_removes_the_temp_certificate()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Certificate("001").Activate();
+                Answer(DialogResult.OK);
+                Click(form, "tlbtnPreview");
+                string file = (string)typeof(frmZhiBaoShuXC).GetField("_URl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.True(File.Exists(file));
+                Click(form, "tlbtnClose");
+                Assert.False(form.Visible);
+                Assert.False(File.Exists(file));
             });
         }
     }

@@ -33,6 +33,7 @@ namespace ZLGL.XC.Tests
         {
             pristine = Path.Combine(Path.GetTempPath(), "zlgl-test-" + Guid.NewGuid().ToString("N") + ".db");
             ServerHost.CreateDatabase(pristine);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => File.Delete(pristine);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

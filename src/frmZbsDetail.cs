@@ -265,31 +265,19 @@ namespace Core.TelreNex.Client.ZLGL.XC
             string sOldSendid = oldMainobj[0] == null ? "" : oldMainobj[0].ToString().Trim();
             object[] obj = new object[] { sOldSendid, sSendid, this.uTxtPactid.Text.Trim(), this.uTxtSubscriber.Text.Trim(),
                 this.uTxtConsignee.Text.Trim(), this.uTxtCarNo.Text.Trim(), this.uTxtWeight.Text.Trim(), this.uTxtUserNo.Text.Trim() };
-            try
+            if (!SaveData("SaveZbsData", obj)) return;
+
+            oldMainobj[0] = sSendid;
+            foreach (UltraGridRow row in this.uGrdMain.Rows)
             {
-                string errText = "";
-                ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveZbsData", new object[] { obj }, ref errText);
-                if (errText != "")
-                {
-                    MessageBox.Show(errText);
-                    return;
-                }
-                oldMainobj[0] = sSendid;
-                foreach (UltraGridRow row in this.uGrdMain.Rows)
-                {
-                    if (row.Cells["SENDID"].Text != sOldSendid) continue;
-                    row.Cells["SENDID"].Value = sSendid;
-                    row.Cells["PACTID"].Value = obj[2];
-                    row.Cells["SUBSCRIBER"].Value = obj[3];
-                    row.Cells["CONSIGNEE"].Value = obj[4];
-                    row.Cells["CARNO"].Value = obj[5];
-                    row.Cells["WEIGHT"].Value = obj[6];
-                    row.Cells["CUTSTATE"].Value = obj[7];
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
+                if (row.Cells["SENDID"].Text != sOldSendid) continue;
+                row.Cells["SENDID"].Value = sSendid;
+                row.Cells["PACTID"].Value = obj[2];
+                row.Cells["SUBSCRIBER"].Value = obj[3];
+                row.Cells["CONSIGNEE"].Value = obj[4];
+                row.Cells["CARNO"].Value = obj[5];
+                row.Cells["WEIGHT"].Value = obj[6];
+                row.Cells["CUTSTATE"].Value = obj[7];
             }
         }
 
@@ -297,21 +285,24 @@ namespace Core.TelreNex.Client.ZLGL.XC
         {
             object[] obj = new object[] { sSendid, oldDetailobj[0] == null ? "" : oldDetailobj[0].ToString(), this.uTxtRoll.Text.Trim(),
                 this.uTxtSteelName.Text.Trim(), this.uTxtSpec.Text.Trim(), this.uTxtQuantity.Text.Trim(), this.uTxtLength.Text.Trim() };
+            if (SaveData("SaveZbsDetailData", obj))
+                QueryDetailData(sSendid);
+        }
+
+        private bool SaveData(string sMethod, object[] obj)
+        {
             try
             {
                 string errText = "";
-                ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveZbsDetailData", new object[] { obj }, ref errText);
-                if (errText != "")
-                {
-                    MessageBox.Show(errText);
-                    return;
-                }
-                QueryDetailData(sSendid);
+                ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", sMethod, new object[] { obj }, ref errText);
+                if (errText == "") return true;
+                MessageBox.Show(errText);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
+            return false;
         }
         #endregion
 

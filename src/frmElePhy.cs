@@ -1126,6 +1126,12 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         // Delete the chemistry and mechanical records before removing the main
                         // row. Both deletes read the active rows of uGrdEle and uGrdPhy. Deleting
                         // the main row activates another batch, and that reloads those grids.
+                        // A batch just activated has no active result rows yet: every row holds
+                        // the same batch keys, so the first one serves.
+                        if (this.uGrdEle.ActiveRow == null && this.uGrdEle.Rows.Count > 0)
+                            this.uGrdEle.Rows[0].Activate();
+                        if (this.uGrdPhy.ActiveRow == null && this.uGrdPhy.Rows.Count > 0)
+                            this.uGrdPhy.Rows[0].Activate();
                         EleDataDel();
                         PhyDataDel();
                         // Passing false deletes without the grid's own confirmation prompt,
@@ -1160,12 +1166,14 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     {
                         EleDataSave();
                         // After saving, focus moves down one row so entry can continue row by row.
-                        this.uGrdEle.Rows[this.uGrdEle.ActiveRow.Index + 1].Cells["SCM_ID"].Activate();
+                        if (this.uGrdEle.ActiveRow.Index + 1 < this.uGrdEle.Rows.Count)
+                            this.uGrdEle.Rows[this.uGrdEle.ActiveRow.Index + 1].Cells["SCM_ID"].Activate();
                     }
                     if ("uGrdPhy" == this.GrdFocused)
                     {
                         PhyDataSave();
-                        this.uGrdPhy.Rows[this.uGrdPhy.ActiveRow.Index + 1].Cells["PHYTESTCODE"].Activate();
+                        if (this.uGrdPhy.ActiveRow.Index + 1 < this.uGrdPhy.Rows.Count)
+                            this.uGrdPhy.Rows[this.uGrdPhy.ActiveRow.Index + 1].Cells["PHYTESTCODE"].Activate();
                     }
                     break;
                 }
@@ -1214,9 +1222,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 this.uGrdMain.ActiveRow.Cells["SPEC"].Text : this.uTxtSpec.Text;
             hic = (this.uGrdMain.ActiveRow.Cells["HIC"].Text != "") ?
                 this.uGrdMain.ActiveRow.Cells["HIC"].Text : this.uCmbHic.SelectedItem.DisplayText;
-            this.uCmbHic.Value = hic;
             rollno = this.uGrdMain.ActiveRow.Cells["ROLLNO"].Text;
             this.uCmbSteel.Value = steelname;
+            // Set after the steel, because a new steel refills the HIC list.
+            this.uCmbHic.Value = hic;
             this.uTxtRoll.Text = rollno;
             this.uTxtSpec.Text = spec;
             ElePhyQuery(standarddoc,steelname,rollno,spec,hic);

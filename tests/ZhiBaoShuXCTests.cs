@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Core.TelreNex.Client.ZLGL.Common;
 using Core.TelreNex.Client.ZLGL.XC;
 using Infragistics.Win.Misc;
+using Mono.Data.Sqlite;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -42,12 +43,6 @@ namespace ZLGL.XC.Tests
                 Pump();
             }
             return shipments;
-        }
-
-        string Cell(string zbsBh, string address)
-        {
-            DataTable rows = ((DataSet)Server("Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBS_DetailRec", zbsBh)).Tables[0];
-            return rows.Rows.Cast<DataRow>().Where(r => (string)r["SHEETCOLROW"] == address).Select(r => r["VAL"].ToString()).FirstOrDefault();
         }
 
         [Fact]
@@ -240,58 +235,54 @@ namespace ZLGL.XC.Tests
             });
         }
 
-        static string CellText(Excel.Workbook wb, int sheet, string address)
-        {
-            return (string)((Excel.Worksheet)wb.Sheets[sheet]).get_Range(address, address).Text;
-        }
-
-        [Fact]
-        public void Preview_opens_the_filled_two_page_certificate_with_pages_in_pairs()
+        [Theory]
+        [InlineData("001", 2, 1)]
+        [InlineData("002", 4, 2)]
+        public void Preview_opens_the_filled_certificate_in_the_templates_layout(string number, int sheets, int pages)
         {
             Ui(() =>
             {
                 OpenForm();
-                Certificate("002").Activate();
-                int sheets = 0;
+                Certificate(number).Activate();
                 string[] titles = null;
-                Answer(f =>
-                {
-                    Excel.Workbook wb = ((frmIEBrowser)f).xlWb;
-                    sheets = wb.Sheets.Count;
-                    titles = Enumerable.Range(1, sheets).Select(i => CellText(wb, i, "A1")).ToArray();
-                    return DialogResult.OK;
-                });
+                Answer(f => { titles = Titles(((frmIEBrowser)f).xlWb); return DialogResult.OK; });
                 Click(form, "tlbtnPreview");
-                Assert.Equal(4, sheets);
-                Assert.Equal(titles[0], titles[2]);
-                Assert.Equal(titles[1], titles[3]);
-                Assert.NotEqual(titles[0], titles[1]);
+                AssertLayout(titles, sheets, pages);
             });
         }
 
-        [Fact]
-        public void Edit_sends_the_changed_cells_back()
+        DataRow[] CellRows(string zbsBh)
+        {
+            return ((DataSet)Server("Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBS_DetailRec", zbsBh)).Tables[0].Rows.Cast<DataRow>().ToArray();
+        }
+
+        [Theory]
+        [InlineData("001", "华建南京江北项目部")]
+        [InlineData("002", "安徽路桥合肥项目部")]
+        public void Edit_sends_the_changed_cell_back_and_keeps_the_others(string number, string consignee)
         {
             Ui(() =>
             {
                 OpenForm();
-                string number = "GX1" + Today + "001";
-                Certificate("001").Activate();
+                string zbsBh = "GX1" + Today + number;
+                int cells = CellRows(zbsBh).Length;
+                Certificate(number).Activate();
                 string address = null;
                 Answer(f =>
                 {
-                    frmIEBrowser viewer = (frmIEBrowser)f;
-                    DataGridView sheet = viewer.Grids[0];
+                    DataGridView sheet = ((frmIEBrowser)f).Grids[0];
                     DataGridViewCell cell = sheet.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
-                        .First(c => !c.ReadOnly && (string)c.Value == "华建南京江北项目部");
+                        .First(c => !c.ReadOnly && (string)c.Value == consignee);
                     address = sheet.Columns[cell.ColumnIndex].HeaderText + sheet.Rows[cell.RowIndex].HeaderCell.Value;
-                    cell.Value = "华建南京江北二期";
+                    cell.Value = "改后收货单位";
                     return DialogResult.OK;
                 });
                 Answer(DialogResult.Yes);
                 Click(form, "tlbtnEditDetial");
                 Assert.Equal("操作成功！", Shown.Last());
-                Assert.Equal("华建南京江北二期", Cell(number, address));
+                DataRow[] after = CellRows(zbsBh);
+                Assert.Equal(cells, after.Length);
+                Assert.Contains(after, r => r["SHEETNAME"].ToString() == "1" && (string)r["SHEETCOLROW"] == address && r["VAL"].ToString() == "改后收货单位");
             });
         }
 
@@ -310,18 +301,49 @@ namespace ZLGL.XC.Tests
             });
         }
 
-        [Fact]
-        public void Send_uploads_the_certificate_and_marks_it_sent()
+        static void AssertLayout(string[] titles, int sheets, int pages)
+        {
+            Assert.Equal(sheets, titles.Length);
+            for (int i = 0; i < sheets; i++)
+                Assert.Equal(titles[i % pages], titles[i]);
+            Assert.Equal(pages, titles.Distinct().Count());
+        }
+
+        static string[] Titles(Excel.Workbook wb)
+        {
+            return Enumerable.Range(1, wb.Sheets.Count).Select(i => (string)((Excel.Worksheet)wb.Sheets[i]).get_Range("A1", "A1").Text).ToArray();
+        }
+
+        [Theory]
+        [InlineData("001", 2, 1)]
+        [InlineData("002", 4, 2)]
+        public void Send_uploads_the_certificate_and_its_web_page_and_marks_it_sent(string number, int sheets, int pages)
         {
             Ui(() =>
             {
                 OpenForm();
-                Certificate("001").Activate();
+                Certificate(number).Activate();
                 Click(form, "tlbtnAudit");
                 Assert.Empty(Shown);
-                Assert.Equal("已发送", Certificate("001").Cells["BZ"].Text);
+                Assert.Equal("已发送", Certificate(number).Cells["BZ"].Text);
                 Click(form, "tlbtnQuery");
-                Assert.Equal("已发送", Certificate("001").Cells["BZ"].Text);
+                Assert.Equal("已发送", Certificate(number).Cells["BZ"].Text);
+                string sent = Path.Combine(Path.GetTempPath(), "zlgl-sent.xls");
+                using (SqliteConnection db = new SqliteConnection("Data Source=" + Database))
+                {
+                    db.Open();
+                    SqliteCommand files = new SqliteCommand("select XLSFILE, HTMFILE from zl_zbs where ZBS_BH = @bh", db);
+                    files.Parameters.AddWithValue("@bh", "GX1" + Today + number);
+                    using (SqliteDataReader r = files.ExecuteReader())
+                    {
+                        Assert.True(r.Read());
+                        File.WriteAllBytes(sent, (byte[])r[0]);
+                        Assert.Contains("<html", System.Text.Encoding.UTF8.GetString((byte[])r[1]));
+                    }
+                }
+                object m = System.Reflection.Missing.Value;
+                AssertLayout(Titles(new Excel.ApplicationClass().Workbooks.Open(sent, m, m, m, m, m, m, m, m, m, m, m, m)), sheets, pages);
+                File.Delete(sent);
             });
         }
 

@@ -93,6 +93,11 @@ namespace ZLGL.XC.Tests
                 Get<CheckBox>(form, "chkFilterMB").Checked = true;
                 Pump();
                 Assert.Equal("MB01", templates.Rows.Cast<UltraGridRow>().Single().Cells["TBH"].Text);
+
+                UltraGridRow left = shipments.ActiveRow;
+                shipments.Rows[0].Activate();
+                Assert.False(left.Expanded);
+                Assert.True(shipments.ActiveRow.Expanded);
             });
         }
 

@@ -52,8 +52,16 @@ namespace ZLGL.XC.Tests
             {
                 OpenForm();
                 Assert.Equal(new[] { "已发送", "已确认", "未确认" }, certificates.Rows.Cast<UltraGridRow>().Select(r => r.Cells["BZ"].Text).OrderBy(t => t));
+                Assert.All(certificates.Rows.Cast<UltraGridRow>(), r => Assert.Equal(r.Cells["BZ"].Text == "已发送" ? System.Drawing.Color.Red
+                    : System.Drawing.Color.GreenYellow, r.RowSelectorAppearance.BackColor));
                 Assert.Equal(3, Get<UltraCombo>(form, "ulcmbZBSMB").Rows.Count);
                 Assert.True(Get<UltraComboEditor>(form, "ulcmeBaseInfo").Items.Count > 0);
+
+                Certificate("002").Activate();
+                Assert.Equal("GX1" + Today + "002", Get<UltraTextEditor>(form, "ultxtZBSBH").Text);
+                Assert.Equal("MB02", Get<UltraCombo>(form, "ulcmbZBSMB").Text);
+                Assert.Equal("按合同要求附检验结果", Get<UltraTextEditor>(form, "ultxtMemo").Text);
+                Assert.Equal("B13", Get<UltraTextEditor>(form, "ultxtMemoInXls").Text);
                 Assert.Empty(Shown);
             });
         }
@@ -93,6 +101,10 @@ namespace ZLGL.XC.Tests
                 Get<CheckBox>(form, "chkFilterMB").Checked = true;
                 Pump();
                 Assert.Equal("MB01", templates.Rows.Cast<UltraGridRow>().Single().Cells["TBH"].Text);
+                Get<CheckBox>(form, "chkFilterMB").Checked = false;
+                Pump();
+                templates.Value = "MB00";
+                Assert.Equal("此模板已失效!", Get<Label>(form, "label2").Text);
 
                 UltraGridRow left = shipments.ActiveRow;
                 shipments.Rows[0].Activate();

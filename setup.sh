@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
-# Makes a new Debian machine able to build, test and run the client: Mono, Xvfb, GDI+ and SQLite.
+# Makes a new Debian machine able to build, test and run the client: Mono, Xvfb, GDI+, SQLite and a font with Chinese characters.
 set -euo pipefail
 need=()
-for p in mono-complete xvfb xauth libgdiplus libsqlite3-0; do
+for p in mono-complete xvfb xauth libgdiplus libsqlite3-0 fonts-wqy-zenhei; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then

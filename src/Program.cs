@@ -20,7 +20,17 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 MessageBox.Show("没有找到窗体：" + formName);
                 return;
             }
+            Application.ThreadException -= Application_ThreadException;
+            Application.ThreadException += Application_ThreadException;
             Application.Run((Form)Activator.CreateInstance(formType));
+        }
+
+        /// <summary>
+        /// 窗体事件中未处理的错误：提示后继续运行
+        /// </summary>
+        static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message);
         }
     }
 }

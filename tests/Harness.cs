@@ -117,25 +117,22 @@ namespace ZLGL.XC.Tests
         /// <summary>Clicks the toolbar button of that key, as shown on the form.</summary>
         protected static void Click(Control parent, string key)
         {
+            ToolStrip strip = FindStrip(parent, key);
+            if (strip == null) throw new InvalidOperationException("no toolbar button " + key);
+            strip.Items[key].PerformClick();
+            Pump();
+        }
+
+        /// <summary>The toolbar that shows the button of that key.</summary>
+        protected static ToolStrip FindStrip(Control parent, string key)
+        {
             foreach (Control c in parent.Controls)
             {
                 ToolStrip strip = c as ToolStrip;
-                if (strip != null && strip.Items.ContainsKey(key))
-                {
-                    strip.Items[key].PerformClick();
-                    Pump();
-                    return;
-                }
-                if (c.Controls.Count > 0 && FindStrip(c, key)) { Click(c, key); return; }
+                if (strip == null || !strip.Items.ContainsKey(key)) strip = FindStrip(c, key);
+                if (strip != null) return strip;
             }
-            throw new InvalidOperationException("no toolbar button " + key);
-        }
-
-        static bool FindStrip(Control parent, string key)
-        {
-            foreach (Control c in parent.Controls)
-                if ((c is ToolStrip && ((ToolStrip)c).Items.ContainsKey(key)) || FindStrip(c, key)) return true;
-            return false;
+            return null;
         }
 
         /// <summary>The designer hides and disables some tools (rights are granted outside this client): show one.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -8,7 +9,10 @@ namespace ZLGL.XC.Tests
 {
     public class ProgramTests : FormTest
     {
-        static string Start(params string[] args)
+        static string Start(params string[] args) { return Start(null, args); }
+
+        /// <summary>Runs Program.Main; once its form shows, the steps are posted to it, then it is closed.</summary>
+        static string Start(Action<Form> steps, params string[] args)
         {
             string opened = null;
             MethodInfo main = typeof(frmElePhy).Assembly.GetType("Core.TelreNex.Client.ZLGL.XC.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
@@ -18,7 +22,11 @@ namespace ZLGL.XC.Tests
                 close.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms)
-                        if (f.Visible && !f.Modal) { opened = f.GetType().Name; close.Stop(); f.Close(); break; }
+                        if (f.Visible && !f.Modal)
+                        {
+                            if (steps != null) { steps(f); steps = null; break; }
+                            opened = f.GetType().Name; close.Stop(); f.Close(); break;
+                        }
                 };
                 close.Start();
                 main.Invoke(null, new object[] { args });
@@ -31,6 +39,24 @@ namespace ZLGL.XC.Tests
         {
             Assert.Equal("frmZhiBaoShuXC", Start());
             Assert.Equal("frmZbsDetail", Start("frmZbsDetail"));
+        }
+
+        [Fact]
+        public void An_error_in_a_handler_is_shown_and_the_screen_goes_on()
+        {
+            Assert.Equal("frmElePhy", Start(f =>
+            {
+                // 删除 with no batch chosen fails in its handler; the click is posted as mouse messages so it runs in the message loop
+                ToolStrip strip = FindStrip(f, "tlbtnDel");
+                System.Drawing.Rectangle r = strip.Items["tlbtnDel"].Bounds;
+                IntPtr at = (IntPtr)(((r.Top + r.Height / 2) << 16) | (r.Left + r.Width / 2));
+                Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+                Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+                foreach (int m in new[] { 0x200, 0x201, 0x202 })
+                    post.Invoke(null, new object[] { strip.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x202 ? 0 : 1), at });
+            }, "frmElePhy"));
+            Assert.Contains("Object reference", Assert.Single(Shown));
         }
     }
 }

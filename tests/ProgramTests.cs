@@ -19,8 +19,11 @@ namespace ZLGL.XC.Tests
             Ui(() =>
             {
                 System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
+                int boxes = 0;
                 close.Tick += (s, e) =>
                 {
+                    // a tick that first sees a box answered may run inside the box's loop; the form is closed on a later tick
+                    if (Shown.Count > boxes) { boxes = Shown.Count; return; }
                     foreach (Form f in Application.OpenForms)
                         if (f.Visible && !f.Modal)
                         {

@@ -1116,6 +1116,9 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 }
                 case "tlbtnDel":
                 {
+                    // With no batch chosen, or an empty list, there is nothing to delete.
+                    if (this.uGrdMain.ActiveRow == null)
+                        break;
                     // Keep the index from before the delete so the same position, or the one
                     // before it, can be reselected afterwards.
                     index = this.uGrdMain.ActiveRow.Index;
@@ -1127,13 +1130,16 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         // row. Both deletes read the active rows of uGrdEle and uGrdPhy. Deleting
                         // the main row activates another batch, and that reloads those grids.
                         // A batch just activated has no active result rows yet: every row holds
-                        // the same batch keys, so the first one serves.
+                        // the same batch keys, so the first one serves. A grid with no rows has
+                        // nothing of this batch to delete.
                         if (this.uGrdEle.ActiveRow == null && this.uGrdEle.Rows.Count > 0)
                             this.uGrdEle.Rows[0].Activate();
                         if (this.uGrdPhy.ActiveRow == null && this.uGrdPhy.Rows.Count > 0)
                             this.uGrdPhy.Rows[0].Activate();
-                        EleDataDel();
-                        PhyDataDel();
+                        if (this.uGrdEle.ActiveRow != null)
+                            EleDataDel();
+                        if (this.uGrdPhy.ActiveRow != null)
+                            PhyDataDel();
                         // Passing false deletes without the grid's own confirmation prompt,
                         // because the user has already confirmed above.
                         this.uGrdMain.ActiveRow.Delete(false);

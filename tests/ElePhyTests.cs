@@ -282,5 +282,28 @@ namespace ZLGL.XC.Tests
                 Assert.DoesNotContain("GX150002", Listed());
             });
         }
+
+        [Fact]
+        public void Delete_with_no_batch_chosen_or_no_result_rows_does_not_fail()
+        {
+            Ui(() =>
+            {
+                OpenForm();
+                Click(form, "tlbtnDel");
+                Assert.Empty(Shown);
+                Assert.Equal(6, batches.Rows.Count);
+
+                // spec 60 lies in no mechanical standard of HRB400E: that grid is empty, the chemistry is deleted
+                ActivateBatch("GX150001");
+                LeaveSpec("60");
+                Assert.Equal(0, phy.Rows.Count);
+                Answer(DialogResult.Yes);
+                Click(form, "tlbtnDel");
+                Assert.Equal(new[] { "您确实要删除吗？" }, Shown);
+                Assert.DoesNotContain("GX150001", Listed());
+                DataSet stored = (DataSet)Server("Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "getRollEleandPhyDate", "401101", "HRB400E", "GX150001", "20", "H400E1");
+                Assert.All(stored.Tables["EleSet"].Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r["VAL"]));
+            });
+        }
     }
 }

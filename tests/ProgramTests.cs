@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Core.TelreNex.Client.ZLGL.XC;
+using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
 namespace ZLGL.XC.Tests
@@ -49,15 +50,19 @@ namespace ZLGL.XC.Tests
         {
             Assert.Equal("frmElePhy", Start(f =>
             {
-                // 删除 with no batch chosen fails in its handler; the click is posted as mouse messages so it runs in the message loop
-                ToolStrip strip = FindStrip(f, "tlbtnDel");
-                System.Drawing.Rectangle r = strip.Items["tlbtnDel"].Bounds;
-                IntPtr at = (IntPtr)(((r.Top + r.Height / 2) << 16) | (r.Left + r.Width / 2));
+                // leaving 规格 with a standard typed that is not in the list fails in its handler; the click that
+                // moves the focus to 轧批号 is posted as mouse messages so it runs in the message loop
+                UltraComboEditor standard = Get<UltraComboEditor>(f, "uCmbStandard");
+                standard.SelectedIndex = -1; // as typing a text that no item has leaves it
+                standard.Text = "XYZ";
+                Get<UltraTextEditor>(f, "uTxtSpec").Focus();
+                Control roll = Get<Control>(f, "uTxtRoll");
+                IntPtr at = (IntPtr)((roll.Height / 2 << 16) | 5);
                 Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
                 Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
                 MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
                 foreach (int m in new[] { 0x200, 0x201, 0x202 })
-                    post.Invoke(null, new object[] { strip.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x202 ? 0 : 1), at });
+                    post.Invoke(null, new object[] { roll.Handle, Enum.ToObject(msg, m), (IntPtr)(m == 0x202 ? 0 : 1), at });
             }, "frmElePhy"));
             Assert.Contains("Object reference", Assert.Single(Shown));
         }

@@ -302,11 +302,11 @@ namespace Core.TelreNex.Client.ZLGL.XC
             string sSteelName = "";
             string sSendID = "", sForStandard = "", sForCutState = "";
 
-            if (ulgridFHD.ActiveRow.HasChild())
+            if (ulgridFHD.ActiveRow.ParentRow == null)
             {
                 sTemplateName = ulgridFHD.ActiveRow.Cells["ZBSTEMPLET"].Text;
                 sSendID = ulgridFHD.ActiveRow.Cells[0].Text;
-                sSteelName = ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["STEELNAME"].Text;
+                sSteelName = ulgridFHD.ActiveRow.HasChild() ? ulgridFHD.ActiveRow.ChildBands[0].Rows[0].Cells["STEELNAME"].Text : "";
                 sForStandard = ulgridFHD.ActiveRow.Cells["STAND_ID"].Text;
                 sForCutState = ulgridFHD.ActiveRow.Cells["CUT_ID"].Text;
                 ulgridFHD.ActiveRow.ExpandAll();

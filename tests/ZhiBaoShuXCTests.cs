@@ -114,6 +114,21 @@ namespace ZLGL.XC.Tests
         }
 
         [Fact]
+        public void Activating_a_shipment_without_lines_loads_its_template()
+        {
+            Ui(() =>
+            {
+                Server("Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "DelZbsData", "UGRDMAIN", "FHG100003", "");
+                OpenForm();
+                UltraGrid shipments = RefreshShipments("FHG100003");
+                Assert.False(shipments.ActiveRow.HasChild());
+                Assert.Equal("MB01", Get<UltraCombo>(form, "ulcmbZBSMB").Text);
+                Assert.Equal(0, Get<UltraGrid>(form, "ulgrid_wait").Rows.Count);
+                Assert.Empty(Shown);
+            });
+        }
+
+        [Fact]
         public void Refresh_with_empty_send_id_tells_the_user()
         {
             Ui(() =>

@@ -158,7 +158,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         // so each print setting is copied from the template sheet
                                         // one property at a time. A setting added here must also
                                         // be added to the loop below.
-                                        for (int i = 3; i < kbCount; i += yass)
+                                        for (int i = 3; i < kbCount + 1; i += yass)
                                         {
                                             ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
                                             ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
@@ -393,7 +393,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         // This is the two-page layout as in preview. Sheet 1 goes
                                         // to the odd sheets from 3, and page setup is copied
                                         // property by property because pasting does not carry it.
-                                        for (int i = 3; i < kbCount; i += yass)
+                                        for (int i = 3; i < kbCount + 1; i += yass)
                                         {
                                             ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
                                             ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);

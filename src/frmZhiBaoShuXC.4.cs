@@ -572,7 +572,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         CopyStep = 2;
                                         //复制sheet文件格式
 
-                                        for (int i = 3; i < NewSheetCount; i += CopyStep)
+                                        for (int i = 3; i < NewSheetCount + 1; i += CopyStep)
                                         {
                                             //从Sheet1复制内容到i
                                             ((Excel.Worksheet)workbook.Sheets[1]).Cells.Copy(Missing.Value);

@@ -267,13 +267,28 @@ namespace ZLGL.XC.Tests
             });
         }
 
+        /// <summary>Drops the certificate's cell rows past that sheet, so its last sheet may be odd.</summary>
+        void KeepSheets(string number, int sheets)
+        {
+            using (SqliteConnection db = new SqliteConnection("Data Source=" + Database))
+            {
+                db.Open();
+                SqliteCommand cut = new SqliteCommand("delete from zl_zbs_detail where ZBS_BH = @bh and cast(SHEETNAME as integer) > @n", db);
+                cut.Parameters.AddWithValue("@bh", "GX1" + Today + number);
+                cut.Parameters.AddWithValue("@n", sheets);
+                cut.ExecuteNonQuery();
+            }
+        }
+
         [Theory]
         [InlineData("001", 2, 1)]
         [InlineData("002", 4, 2)]
+        [InlineData("002", 3, 2)]
         public void Preview_opens_the_filled_certificate_in_the_templates_layout(string number, int sheets, int pages)
         {
             Ui(() =>
             {
+                KeepSheets(number, sheets);
                 OpenForm();
                 Certificate(number).Activate();
                 string[] titles = null;
@@ -318,18 +333,23 @@ namespace ZLGL.XC.Tests
             });
         }
 
-        [Fact]
-        public void Print_hands_the_filled_workbook_to_the_printer()
+        [Theory]
+        [InlineData("001", 2, 1)]
+        [InlineData("002", 3, 2)]
+        public void Print_hands_the_filled_workbook_to_the_printer(string number, int sheets, int pages)
         {
             Ui(() =>
             {
                 string log = Path.Combine(Path.GetTempPath(), "print.log");
                 File.Delete(log);
+                KeepSheets(number, sheets);
                 OpenForm();
-                Certificate("001").Activate();
+                Certificate(number).Activate();
                 Click(form, "tlbtnPrint");
                 Assert.Contains("zbs3.xls", File.ReadAllLines(log).Single());
                 Assert.Empty(Shown);
+                object m = System.Reflection.Missing.Value;
+                AssertLayout(Titles(new Excel.ApplicationClass().Workbooks.Open(Path.Combine(Path.GetTempPath(), "zbs3.xls"), m, m, m, m, m, m, m, m, m, m, m, m)), sheets, pages);
             });
         }
 
@@ -349,10 +369,12 @@ namespace ZLGL.XC.Tests
         [Theory]
         [InlineData("001", 2, 1)]
         [InlineData("002", 4, 2)]
+        [InlineData("002", 3, 2)]
         public void Send_uploads_the_certificate_and_its_web_page_and_marks_it_sent(string number, int sheets, int pages)
         {
             Ui(() =>
             {
+                KeepSheets(number, sheets);
                 OpenForm();
                 Certificate(number).Activate();
                 Click(form, "tlbtnAudit");

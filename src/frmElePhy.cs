@@ -1543,12 +1543,17 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 if (oDataSet != null)
                 {
                     uGrdMain.DataSource = (DataSet)oDataSet;
-                    Cursor = Cursors.Default;
                 }
+                else
+                    MessageBox.Show(errorinfo);
             }
             catch (Exception ee)
             {
                 MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
             }
         }
                                       
@@ -1567,12 +1572,17 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     // set.
                     this.uGrdEle.DataSource = oDataSet.Tables["EleSet"];
                     this.uGrdPhy.DataSource = oDataSet.Tables["PhySet"];
-                    Cursor = Cursors.Default;
                 }
+                else
+                    MessageBox.Show(errorinfo);
             }
             catch (Exception ee)
             {
                 MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
             }
         }
         

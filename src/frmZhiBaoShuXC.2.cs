@@ -127,8 +127,13 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     if (ulcmbZBSMB.Rows.Count > 0)
                         ulcmbZBSMB.SelectedRow = ulcmbZBSMB.Rows[0];
                 }
+                else
+                    MessageBox.Show(m_strCurError);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
 
@@ -210,6 +215,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 {
                     this.ultraGrid1.DataSource = ds;
                 }
+                else
+                    System.Windows.Forms.MessageBox.Show(m_strCurError);
             }
             catch (System.Exception ex)
             {

@@ -278,8 +278,6 @@ namespace Core.TelreNex.Client.ZLGL.XC
         /// </summary>
         private void printXSL()
         {
-            // Only failures inside the Excel work are shown. Anything else thrown in this method
-            // is swallowed by the empty outer catch.
             try
             {
                 if (ultraGrid1.Rows.Count == 0)
@@ -480,9 +478,9 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     #endregion
                 }
             }
-            catch
+            catch (Exception ex)
             {
-              
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>

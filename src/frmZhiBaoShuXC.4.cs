@@ -410,8 +410,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
         /// </summary>
         private void doAudit()
         {
-            // Exceptions outside the inner try, such as remoting failures, end the method without
-            // any message.
+            // Exceptions outside the inner try, such as remoting failures, are shown in the outer
+            // catch, which also hides the status bar.
             try
             {
                 if (ultraGrid1.Rows.Count == 0)
@@ -711,8 +711,11 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
                 #endregion
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                ultraToolbarsManager1.Toolbars[0].Tools["tlContainer"].SharedProps.Visible = false;
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// 列号、行号（从1开始）转为Excel地址，如 27,3 转为 AA3

@@ -1302,8 +1302,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
             }
             else
             {
-                base.ProcessDialogKey(aKey);
-                return false;
+                return base.ProcessDialogKey(aKey);
             }
         }
 

@@ -398,7 +398,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 ultraLabel4.Appearance.ForeColor = System.Drawing.Color.Empty;
             }
 
-            if (!CheckVal(this.uTxtUserNo.Text.Trim(), @"[0-9]{1,}"))
+            if (!CheckVal(this.uTxtUserNo.Text.Trim(), @"^[0-9]{1,}$"))
             {
                 this.uTxtUserNo.Focus();
                 return;

@@ -390,6 +390,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         dlg.xlApp = null;
                         System.GC.Collect();
                     }
+                    dlg.Dispose();
                     #endregion
                     #endregion
                 }

@@ -1264,10 +1264,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
         {
             // Only the measured value columns trigger a save, and each changed cell is saved at
             // once.
-            if ((e.Cell.Column.Key == "VAL1" && e.Cell.OriginalValue != e.Cell.Value) ||
-                (e.Cell.Column.Key == "VAL2" && e.Cell.OriginalValue != e.Cell.Value) ||
-                (e.Cell.Column.Key == "VAL3" && e.Cell.OriginalValue != e.Cell.Value) ||
-                (e.Cell.Column.Key == "AVGVAL" && e.Cell.OriginalValue != e.Cell.Value))
+            if ((e.Cell.Column.Key == "VAL1" && !Equals(e.Cell.OriginalValue, e.Cell.Value)) ||
+                (e.Cell.Column.Key == "VAL2" && !Equals(e.Cell.OriginalValue, e.Cell.Value)) ||
+                (e.Cell.Column.Key == "VAL3" && !Equals(e.Cell.OriginalValue, e.Cell.Value)) ||
+                (e.Cell.Column.Key == "AVGVAL" && !Equals(e.Cell.OriginalValue, e.Cell.Value)))
             {
 				// In a test item whose name contains 弯 after its first character, typing 1 is
 				// stored as 合格. Setting the value raises this event again with the text 合格, so it
@@ -1281,7 +1281,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
         private void uGrdEle_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
             // Any change to a chemistry value is saved immediately.
-            if (e.Cell.Column.Key == "VAL" && e.Cell.OriginalValue != e.Cell.Value)
+            if (e.Cell.Column.Key == "VAL" && !Equals(e.Cell.OriginalValue, e.Cell.Value))
             {
                 EleDataSave();
                 decimal cellValue;

@@ -348,8 +348,7 @@ namespace ZLGL.XC.Tests
                 Click(form, "tlbtnPrint");
                 Assert.Contains("zbs3.xls", File.ReadAllLines(log).Single());
                 Assert.Empty(Shown);
-                object m = System.Reflection.Missing.Value;
-                AssertLayout(Titles(new Excel.ApplicationClass().Workbooks.Open(Path.Combine(Path.GetTempPath(), "zbs3.xls"), m, m, m, m, m, m, m, m, m, m, m, m)), sheets, pages);
+                AssertLayout(Titles(OpenWorkbook(Path.Combine(Path.GetTempPath(), "zbs3.xls"))), sheets, pages);
             });
         }
 
@@ -359,6 +358,12 @@ namespace ZLGL.XC.Tests
             for (int i = 0; i < sheets; i++)
                 Assert.Equal(titles[i % pages], titles[i]);
             Assert.Equal(pages, titles.Distinct().Count());
+        }
+
+        static Excel.Workbook OpenWorkbook(string path)
+        {
+            object m = System.Reflection.Missing.Value;
+            return new Excel.ApplicationClass().Workbooks.Open(path, m, m, m, m, m, m, m, m, m, m, m, m);
         }
 
         static string[] Titles(Excel.Workbook wb)
@@ -395,8 +400,7 @@ namespace ZLGL.XC.Tests
                         Assert.Contains("<html", System.Text.Encoding.UTF8.GetString((byte[])r[1]));
                     }
                 }
-                object m = System.Reflection.Missing.Value;
-                AssertLayout(Titles(new Excel.ApplicationClass().Workbooks.Open(sent, m, m, m, m, m, m, m, m, m, m, m, m)), sheets, pages);
+                AssertLayout(Titles(OpenWorkbook(sent)), sheets, pages);
                 File.Delete(sent);
             });
         }

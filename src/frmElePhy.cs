@@ -1607,7 +1607,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 return;
             // Quotes in the steel name are doubled before it is inserted into the SQL. A null
             // steel name is formatted as an empty string.
-            strSql = string.Format(strSql.ToString(), steelname == null ? null : steelname.Replace("'", "''"));
+            strSql = string.Format(strSql, steelname == null ? null : steelname.Replace("'", "''"));
             DataSet oDataSet = (DataSet)ClientCommon._RemotingHelp
                 .ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info",
                 "FillCombox", new object[] { strSql }, ref message);

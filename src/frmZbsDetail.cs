@@ -308,7 +308,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
         private void uGrdMain_InitializeRow(object sender, InitializeRowEventArgs e)
         {
-            e.Row.Cells["SENDID"].Row.RowSelectorAppearance.BackColor = e.Row.Cells["BZ"].Text == "2" ? System.Drawing.Color.Red : System.Drawing.Color.GreenYellow;
+            e.Row.RowSelectorAppearance.BackColor = e.Row.Cells["BZ"].Text == "2" ? System.Drawing.Color.Red : System.Drawing.Color.GreenYellow;
         }
 
         private void uGrdMain_AfterRowActivate(object sender, EventArgs e)

@@ -53,7 +53,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
         {
             try
             {
-                switch (((Infragistics.Win.UltraWinToolbars.ToolBase)e.Tool).Key)
+                switch (e.Tool.Key)
                 {
                     case "tlbtnAdd":
                         addZBS();
@@ -120,7 +120,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
             try
             {
                 string m_strCurError = "";
-                object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBSTempletInfo", new object[] { sForStandard, sForSteelName, sForCutState }, ref m_strCurError) as object;
+                object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "getZBSTempletInfo", new object[] { sForStandard, sForSteelName, sForCutState }, ref m_strCurError);
                 if (objXh != null)
                 {
                     ulcmbZBSMB.DataSource = objXh as DataSet;
@@ -271,7 +271,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     _kcname = "kcz_turnoffsendlist";
                 }
                 string m_strCurError = "";
-                object objInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "GetPactRemark", new object[] { strID, _kcname }, ref m_strCurError) as object;
+                object objInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "GetPactRemark", new object[] { strID, _kcname }, ref m_strCurError);
 
 
                 int i = 0;
@@ -604,13 +604,13 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 string sMemoInxls = "";
                 string sTemplet = "";
                 string sMemo;
-                if (((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).Rows.Count == 0)
+                if (ultraGrid1.Rows.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("请选择需要形成的质保书记录！");
                     return;
                 }
 
-                if (((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["BZ"].Text == "已发送")
+                if (ultraGrid1.ActiveRow.Cells["BZ"].Text == "已发送")
                 {
                     System.Windows.Forms.MessageBox.Show("该质保书已发送不可以修改，如需要请负责人同意废除后，重新增加一张新的质保书！");
                     return;
@@ -621,38 +621,38 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     return;
 
                 sDescription = ultxtDescription.Text.Trim();
-                sTemplet = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[2].Text;
+                sTemplet = ultraGrid1.ActiveRow.Cells[2].Text;
                 sMemo = ultxtMemo.Text.Trim();
 
                 if (System.Windows.Forms.MessageBox.Show("您确定要形成所选定的质保书？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    string sCorrectID = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[0].Text;
-                    string sSendID = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells[3].Text;
+                    string sCorrectID = ultraGrid1.ActiveRow.Cells[0].Text;
+                    string sSendID = ultraGrid1.ActiveRow.Cells[3].Text;
 
 
                     //是否添加nstead
-                    bool blFixlNstead = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["ISADDITION"].Text == "1";
+                    bool blFixlNstead = ultraGrid1.ActiveRow.Cells["ISADDITION"].Text == "1";
                     //修订后的nstead钢种
-                    string sInsteadSteelName = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["INSTEADSTEELNAME"].Text;
+                    string sInsteadSteelName = ultraGrid1.ActiveRow.Cells["INSTEADSTEELNAME"].Text;
                     //修订后的nstead标准
-                    string sInsteadStandard = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["INSTEADSTANDARDDOC"].Text;
-                    string isMpPhy = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["ISMATCHPHY"].Text;
-                    string isTest = ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["TTYPE"].Text;
+                    string sInsteadStandard = ultraGrid1.ActiveRow.Cells["INSTEADSTANDARDDOC"].Text;
+                    string isMpPhy = ultraGrid1.ActiveRow.Cells["ISMATCHPHY"].Text;
+                    string isTest = ultraGrid1.ActiveRow.Cells["TTYPE"].Text;
 
                     string m_strCurError = "";
                     object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "reBuldZBS", new object[] {
-                    sCorrectID, sSendID, sDescription, sTemplet, sMemo, sMemoInxls, blFixlNstead, sInsteadSteelName, sInsteadStandard, isMpPhy, isTest}, ref m_strCurError) as object;
+                    sCorrectID, sSendID, sDescription, sTemplet, sMemo, sMemoInxls, blFixlNstead, sInsteadSteelName, sInsteadStandard, isMpPhy, isTest}, ref m_strCurError);
                     if (m_strCurError == "")
                     {
                         if (int.Parse(objXh.ToString()) > 0)
                         {
 
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["DESCRIPTION"].Value = sDescription;
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["TEMPLATENO"].Value = sTemplet;
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["MEMO"].Value = sMemo;
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["MEMOINXLSCOL"].Value = sMemoInxls;
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["RECORDTIME"].Value = DateTime.Now;
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)ultraGrid1).ActiveRow.Cells["BZ"].Value = "已确认";
+                            ultraGrid1.ActiveRow.Cells["DESCRIPTION"].Value = sDescription;
+                            ultraGrid1.ActiveRow.Cells["TEMPLATENO"].Value = sTemplet;
+                            ultraGrid1.ActiveRow.Cells["MEMO"].Value = sMemo;
+                            ultraGrid1.ActiveRow.Cells["MEMOINXLSCOL"].Value = sMemoInxls;
+                            ultraGrid1.ActiveRow.Cells["RECORDTIME"].Value = DateTime.Now;
+                            ultraGrid1.ActiveRow.Cells["BZ"].Value = "已确认";
 
                             System.Windows.Forms.MessageBox.Show("操作完成！");
                         }

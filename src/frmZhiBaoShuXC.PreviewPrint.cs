@@ -210,7 +210,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         string valS = yzTable.Rows[i]["VAL"].ToString();
 
                                         Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook2.Sheets[sheetIndex];
-                                        ((Excel.Worksheet)xlSheet).get_Range(sheetcolrow, sheetcolrow).Value = valS;
+                                        xlSheet.get_Range(sheetcolrow, sheetcolrow).Value = valS;
                                     }
 
                                     #endregion
@@ -440,7 +440,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                         string valS = yzTable.Rows[i]["VAL"].ToString();
 
                                         Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook2.Sheets[sheetIndex];
-                                        ((Excel.Worksheet)xlSheet).get_Range(sheetcolrow, sheetcolrow).Value = valS;
+                                        xlSheet.get_Range(sheetcolrow, sheetcolrow).Value = valS;
                                     }
 
                                     #endregion

@@ -1422,9 +1422,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
             oPraValue[1] = this.uGrdPhy.ActiveRow.Cells["STEELNAME"].Value.ToString();
             oPraValue[2] = this.uGrdPhy.ActiveRow.Cells["SPEC"].Value.ToString();
             oPraValue[3] = this.uGrdPhy.ActiveRow.Cells["STANDARDDOC"].Value.ToString();
-            string result;
 
-            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+            ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
                 "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "DelPhyData", new object[] { oPraValue }, ref errorinfo);
             if (errorinfo != "")
             {
@@ -1441,9 +1440,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
             oPraValue[1] = this.uGrdEle.ActiveRow.Cells["ROLLNO"].Value.ToString();
             // The third argument is sent as an empty string.
             oPraValue[2] = "";
-            string result;
 
-            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+            ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
                 "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "DelEleData", new object[] { oPraValue }, ref errorinfo);
             if (errorinfo != "")
             {
@@ -1461,9 +1459,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
             oPraValue[2] = this.uGrdEle.ActiveRow.Cells["SCM_ID"].Value.ToString();
             oPraValue[3] = this.uGrdEle.ActiveRow.Cells["VAL"].Value.ToString();
             oPraValue[4] = Environment.UserName;
-            string result;
 
-            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+            ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
                 "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SaveEleData", new object[] { oPraValue }, ref errorinfo);
             if (errorinfo != "")
             {
@@ -1485,9 +1482,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
             oPraValue[7] = this.uGrdPhy.ActiveRow.Cells["VAL3"].Value.ToString();
             oPraValue[8] = this.uGrdPhy.ActiveRow.Cells["AVGVAL"].Value.ToString();
             oPraValue[9] = Environment.UserName;
-            string result;
 
-            result = (string)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
+            ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC",
                 "Core.TelreNex.Server.ZLGL.XC.XC_Synthesis", "SavePhyData", new object[] { oPraValue }, ref errorinfo);
             if (errorinfo != "")
             {

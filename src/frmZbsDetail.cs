@@ -72,7 +72,6 @@ namespace Core.TelreNex.Client.ZLGL.XC
             string sSql = "";
             string d_tBeginTime;
             string d_tEndTime;
-            d_tEndTime = d_tBeginTime = sSql;
 
             sSql = "where (BZ='0' or BZ='1' or BZ='2') and substr(A.ZBS_BH, 1, 3)='" + _sPL + "'";
 
@@ -315,11 +314,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
         {
             if (uGrdMain.ActiveRow == null) return;
 
-            bool m_Bol = true;
-            this.ultraToolbarsManager1.Toolbars[0].Tools["tlbtnDel"].SharedProps.Visible = m_Bol;
+            this.ultraToolbarsManager1.Toolbars[0].Tools["tlbtnDel"].SharedProps.Visible = true;
 
-            uTxtQuantity.Enabled = m_Bol;
-            uTxtWeight.Enabled = m_Bol;
+            uTxtQuantity.Enabled = true;
+            uTxtWeight.Enabled = true;
 
             this.ulcmbZBSMB.Value = this.uGrdMain.ActiveRow.Cells["TEMPLATENO"].Text;
 

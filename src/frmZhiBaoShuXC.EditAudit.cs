@@ -76,8 +76,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     }
                     _URl = sMbURl;
                     // A false result stops here, before any Excel instance is started.
-                    bool rt = XLS.CreateXLS(sMbURl, bZBSMBByteAry, 1024);
-                    if (!rt)
+                    if (!XLS.CreateXLS(sMbURl, bZBSMBByteAry, 1024))
                     {
                         MessageBox.Show("过程出现异常！");
                         return;
@@ -468,8 +467,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     _URl = sMbURl;
                     // A false result stops here, before the status bar is shown or Excel is
                     // started.
-                    bool rt = XLS.CreateXLS(sMbURl, bZBSMBByteAry, 1024);
-                    if (!rt)
+                    if (!XLS.CreateXLS(sMbURl, bZBSMBByteAry, 1024))
                     {
                         MessageBox.Show("过程出现异常！");
                         return;

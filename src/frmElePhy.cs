@@ -1324,7 +1324,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 }
                 // A measured value of exactly zero is highlighted yellow. A value that is not a
                 // number throws, and the catch below reports it.
-                if (e.Row.Cells["VAL"].Column.Key == "VAL" && e.Row.Cells["VAL"].Value.ToString() != "")
+                if (e.Row.Cells["VAL"].Value.ToString() != "")
                 {
                     if (decimal.Parse(e.Row.Cells["VAL"].Value.ToString()) == 0)
                         e.Row.Cells["VAL"].Appearance.BackColor = Color.Yellow;

@@ -128,21 +128,16 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     if (NewSheetCount > SheetCount)
                                     {
                                         //补充sheet页面
-                                        switch (1)
-                                        {
-                                            default:
-                                                // The last record's SHEETNAME is taken as the
-                                                // highest sheet number, so the records must come
-                                                // ordered by sheet. With a 2-sheet template and a
-                                                // last SHEETNAME of 5, three sheets are appended,
-                                                // each after the current last sheet.
-                                                for (int i = 0; i < NewSheetCount - SheetCount; i++)
-                                                    workbook.Sheets.Add(Missing.Value,
-                                                        workbook.Sheets[workbook.Sheets.Count],
-                                                        1,
-                                                        Missing.Value);
-                                                break;
-                                        }
+                                        // The last record's SHEETNAME is taken as the
+                                        // highest sheet number, so the records must come
+                                        // ordered by sheet. With a 2-sheet template and a
+                                        // last SHEETNAME of 5, three sheets are appended,
+                                        // each after the current last sheet.
+                                        for (int i = 0; i < NewSheetCount - SheetCount; i++)
+                                            workbook.Sheets.Add(Missing.Value,
+                                                workbook.Sheets[workbook.Sheets.Count],
+                                                1,
+                                                Missing.Value);
                                     }
 
                                     #region 复制sheet页面
@@ -537,19 +532,14 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     if (NewSheetCount > SheetCount)
                                     {
                                         //补充sheet页面
-                                        switch (1)
-                                        {
-                                            default:
-                                                // As in the edit method, the gap between the last
-                                                // record's sheet number and the template's sheet
-                                                // count is appended at the end.
-                                                for (int i = 0; i < NewSheetCount - SheetCount; i++)
-                                                    workbook.Sheets.Add(Missing.Value,
-                                                        workbook.Sheets[workbook.Sheets.Count],
-                                                        1,
-                                                        Missing.Value);
-                                                break;
-                                        }
+                                        // As in the edit method, the gap between the last
+                                        // record's sheet number and the template's sheet
+                                        // count is appended at the end.
+                                        for (int i = 0; i < NewSheetCount - SheetCount; i++)
+                                            workbook.Sheets.Add(Missing.Value,
+                                                workbook.Sheets[workbook.Sheets.Count],
+                                                1,
+                                                Missing.Value);
                                     }
 
                                     #region 复制sheet页面

@@ -71,10 +71,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                         QueryGrid1Data();
                         break;
                     case "tlbtnPreview":
-                        previewXSL();
+                        previewXLS();
                         break;
                     case "tlbtnPrint":
-                        printXSL();
+                        printXLS();
                         break;
                     case "tlbtnAudit":
                         doAudit();
@@ -630,18 +630,18 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     string sSendID = ultraGrid1.ActiveRow.Cells[3].Text;
 
 
-                    //是否添加nstead
-                    bool blFixlNstead = ultraGrid1.ActiveRow.Cells["ISADDITION"].Text == "1";
-                    //修订后的nstead钢种
+                    //是否添加Instead
+                    bool blIsAddition = ultraGrid1.ActiveRow.Cells["ISADDITION"].Text == "1";
+                    //修订后的Instead钢种
                     string sInsteadSteelName = ultraGrid1.ActiveRow.Cells["INSTEADSTEELNAME"].Text;
-                    //修订后的nstead标准
+                    //修订后的Instead标准
                     string sInsteadStandard = ultraGrid1.ActiveRow.Cells["INSTEADSTANDARDDOC"].Text;
                     string isMpPhy = ultraGrid1.ActiveRow.Cells["ISMATCHPHY"].Text;
                     string isTest = ultraGrid1.ActiveRow.Cells["TTYPE"].Text;
 
                     string m_strCurError = "";
                     object objXh = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation_XC", "Core.TelreNex.Server.ZLGL.XC.XCZBS", "reBuldZBS", new object[] {
-                    sCorrectID, sSendID, sDescription, sTemplet, sMemo, sMemoInxls, blFixlNstead, sInsteadSteelName, sInsteadStandard, isMpPhy, isTest}, ref m_strCurError);
+                    sCorrectID, sSendID, sDescription, sTemplet, sMemo, sMemoInxls, blIsAddition, sInsteadSteelName, sInsteadStandard, isMpPhy, isTest}, ref m_strCurError);
                     if (m_strCurError == "")
                     {
                         if (int.Parse(objXh.ToString()) > 0)

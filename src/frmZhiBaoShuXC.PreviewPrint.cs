@@ -24,7 +24,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
         /// <summary>
         /// 预览质保书
         /// </summary>
-        private void previewXSL()
+        private void previewXLS()
         {
             try
             {
@@ -38,14 +38,14 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 string ID = ultraGrid1.ActiveRow.Cells[0].Text;
                 string BGH =ultraGrid1.ActiveRow .Cells [2].Text ;
                 //1:两张 0：一张
-                bool hasChanSha = false;
-                // A template number not found in ulcmbZBSMB leaves hasChanSha false, so the
+                bool isTwoPage = false;
+                // A template number not found in ulcmbZBSMB leaves isTwoPage false, so the
                 // certificate is built with the one-page layout.
                 for (int i = 0; i < ulcmbZBSMB.Rows.Count; i++)
                 {
                     if (ulcmbZBSMB.Rows[i].Cells["TBH"].Text == BGH)
                     {
-                        hasChanSha = (ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1");
+                        isTwoPage = (ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1");
                         break;
                     }
                 }
@@ -88,10 +88,10 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     // get from server ok
                     if (rObjZBS != null)
                     {
-                        System.Data.DataTable yzTable = ((System.Data.DataSet)rObjZBS).Tables[0];
+                        System.Data.DataTable dtZBSRec = ((System.Data.DataSet)rObjZBS).Tables[0];
                         // A null data result or an empty first table skips the filling, and the
                         // viewer below still opens the unfilled template.
-                        if (yzTable.Rows.Count > 0)
+                        if (dtZBSRec.Rows.Count > 0)
                         {
                             #region 解决excel进程残留问题
                             // The two timestamps bracket only the creation of the Excel instance
@@ -111,20 +111,20 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // Excel stays hidden, so the template is filled without
                                     // showing the workbook.
                                     xlApp.Visible = false;
-                                    Excel.Workbook xlWorkbook2 = xlApp.Workbooks.Open(sTempFileName,
+                                    Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(sTempFileName,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                    int dtCurKbCount = xlWorkbook2.Sheets.Count;
+                                    int dtCurKbCount = xlWorkbook.Sheets.Count;
                                     // The sheet count comes from the last data row alone, so rows
                                     // must arrive ordered by SHEETNAME with the highest sheet
                                     // index last. A lower last value leaves later sheets unadded,
                                     // and the write loop then indexes past the end. A non-numeric
                                     // SHEETNAME throws and is reported by the inner catch.
-                                    int kbCount = int.Parse(yzTable.Rows[yzTable.Rows.Count - 1]["SHEETNAME"].ToString());
+                                    int kbCount = int.Parse(dtZBSRec.Rows[dtZBSRec.Rows.Count - 1]["SHEETNAME"].ToString());
                                     // New sheets are appended after the current last one until the
                                     // workbook holds kbCount sheets. For example, a 2-sheet
                                     // template with kbCount 5 gets 3 sheets added. A template
@@ -132,69 +132,69 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     if (kbCount > dtCurKbCount)
                                     {
                                         for (int i = 0; i < (kbCount - dtCurKbCount); i++)
-                                            xlWorkbook2.Sheets.Add(System.Reflection.Missing.Value, 
-                                                xlWorkbook2.Sheets[xlWorkbook2.Sheets.Count],
+                                            xlWorkbook.Sheets.Add(System.Reflection.Missing.Value, 
+                                                xlWorkbook.Sheets[xlWorkbook.Sheets.Count],
                                                 1, System.Reflection.Missing.Value);
                                     }
 
                                     //激活第一个页签
-                                    ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Activate();
+                                    ((Excel.Worksheet)xlWorkbook.Sheets[1]).Activate();
 
                                     // The layout defaults to a one-page template, where sheet 1 is
-                                    // pasted onto every sheet from 2 to kbCount. With hasChanSha
+                                    // pasted onto every sheet from 2 to kbCount. With isTwoPage
                                     // the template is two pages. Sheet 1 goes to the odd sheets 3,
                                     // 5, ... in the loop below, and sheet 2 goes to the even
                                     // sheets 4, 6, ... in the loop after it. For kbCount 6 that is
                                     // sheet 1 to 3 and 5, and sheet 2 to 4 and 6.
                                     int shBegin = 1;
                                     int shEnd = 2;
-                                    int yass = 1;
-                                    if (hasChanSha)
+                                    int step = 1;
+                                    if (isTwoPage)
                                     {
                                         shBegin = 2;
                                         shEnd = 4;
-                                        yass = 2;
+                                        step = 2;
                                         // Pasting cells leaves the target's page setup untouched,
                                         // so each print setting is copied from the template sheet
                                         // one property at a time. A setting added here must also
                                         // be added to the loop below.
-                                        for (int i = 3; i < kbCount + 1; i += yass)
+                                        for (int i = 3; i < kbCount + 1; i += step)
                                         {
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.Orientation;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.Zoom;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.PaperSize;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.TopMargin =  ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.TopMargin ;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.BottomMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.LeftMargin =((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.LeftMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.RightMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.HeaderMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.FooterMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.CenterHorizontally;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.CenterVertically;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.PrintArea;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.Orientation;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.Zoom;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.PaperSize;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.TopMargin =  ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.TopMargin ;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.BottomMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.LeftMargin =((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.LeftMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.RightMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.HeaderMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.FooterMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.CenterHorizontally;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.CenterVertically;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.PrintArea;
                                         }
                                     }
                                     // The bound kbCount + 1 makes sheet kbCount itself the last
                                     // target. The step is 1 for one-page templates and 2 for
                                     // two-page ones.
-                                    for (int i = shEnd; i < kbCount + 1; i += yass)
+                                    for (int i = shEnd; i < kbCount + 1; i += step)
                                     {
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).Cells.Copy(System.Reflection.Missing.Value);
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.Orientation;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.Zoom;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.PaperSize;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.TopMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.BottomMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.LeftMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.RightMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.HeaderMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.FooterMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.CenterHorizontally;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.CenterVertically;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.PrintArea;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).Cells.Copy(System.Reflection.Missing.Value);
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.Orientation;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.Zoom;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.PaperSize;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.TopMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.BottomMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.LeftMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.RightMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.HeaderMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.FooterMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.CenterHorizontally;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.CenterVertically;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.PrintArea;
                                     } 
 
                                     #region 赋值
@@ -203,13 +203,13 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // by SHEETCOLROW on the 1-based sheet SHEETNAME. This must run
                                     // after the template copies, or the pastes would overwrite the
                                     // values.
-                                    for (int i = 0; i < yzTable.Rows.Count; i++)
+                                    for (int i = 0; i < dtZBSRec.Rows.Count; i++)
                                     {
-                                        Int32 sheetIndex = int.Parse(yzTable.Rows[i]["SHEETNAME"].ToString());
-                                        string sheetcolrow = yzTable.Rows[i]["SHEETCOLROW"].ToString();
-                                        string valS = yzTable.Rows[i]["VAL"].ToString();
+                                        Int32 sheetIndex = int.Parse(dtZBSRec.Rows[i]["SHEETNAME"].ToString());
+                                        string sheetcolrow = dtZBSRec.Rows[i]["SHEETCOLROW"].ToString();
+                                        string valS = dtZBSRec.Rows[i]["VAL"].ToString();
 
-                                        Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook2.Sheets[sheetIndex];
+                                        Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook.Sheets[sheetIndex];
                                         xlSheet.get_Range(sheetcolrow, sheetcolrow).Value = valS;
                                     }
 
@@ -217,13 +217,13 @@ namespace Core.TelreNex.Client.ZLGL.XC
 
                                     // The workbook is saved before it is released, so the temp
                                     // file the viewer opens below holds the filled values.
-                                    xlWorkbook2.Save();
+                                    xlWorkbook.Save();
 
                                     // The workbook reference is released before Quit, and the
                                     // application reference after it. GC.Collect then finalizes
                                     // any other wrappers still holding the instance.
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
-                                    xlWorkbook2 = null;
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook);
+                                    xlWorkbook = null;
                                     xlApp.Quit();
                                     if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                     xlApp = null;
@@ -276,7 +276,7 @@ namespace Core.TelreNex.Client.ZLGL.XC
         /// <summary>
         /// 打印excel文件
         /// </summary>
-        private void printXSL()
+        private void printXLS()
         {
             try
             {
@@ -289,12 +289,12 @@ namespace Core.TelreNex.Client.ZLGL.XC
                 string ID = ultraGrid1.ActiveRow.Cells[0].Text;
                 string bgh = ultraGrid1.ActiveRow.Cells[2].Text;
                 //1:两张 0：一张
-                bool hasChanSha = false;
+                bool isTwoPage = false;
                 for (int i = 0; i < ulcmbZBSMB.Rows.Count; i++)
                 {
                     if (ulcmbZBSMB.Rows[i].Cells["TBH"].Text == bgh)
                     {
-                        hasChanSha = (ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1");
+                        isTwoPage = (ulcmbZBSMB.Rows[i].Cells["HASCE"].Text == "1");
                         break;
                     }
                 }
@@ -338,9 +338,9 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     // get from server ok
                     if (rObjZBS != null)
                     {
-                        System.Data.DataTable yzTable = ((System.Data.DataSet)rObjZBS).Tables[0];
+                        System.Data.DataTable dtZBSRec = ((System.Data.DataSet)rObjZBS).Tables[0];
                         // With no data rows, nothing is printed and no message appears.
-                        if (yzTable.Rows.Count > 0)
+                        if (dtZBSRec.Rows.Count > 0)
                         {
                             #region 解决excel进程残留问题
                             // As in preview, only the Excel instance is created between the two
@@ -357,89 +357,89 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                 if (xlApp != null)
                                 {
                                     xlApp.Visible = false;
-                                    Excel.Workbook xlWorkbook2 = xlApp.Workbooks.Open(sTempFileName,
+                                    Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(sTempFileName,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                    int dtCurKbCount = xlWorkbook2.Sheets.Count;
+                                    int dtCurKbCount = xlWorkbook.Sheets.Count;
 
                                     // The same ordering rule as in preview applies: the last row
                                     // must carry the highest SHEETNAME, and a non-numeric value is
                                     // reported by the inner catch.
-                                    int kbCount = int.Parse(yzTable.Rows[yzTable.Rows.Count - 1]["SHEETNAME"].ToString());
+                                    int kbCount = int.Parse(dtZBSRec.Rows[dtZBSRec.Rows.Count - 1]["SHEETNAME"].ToString());
                                     if (kbCount > dtCurKbCount)
                                     {
                                         for (int i = 0; i < (kbCount - dtCurKbCount); i++)
-                                            xlWorkbook2.Sheets.Add(System.Reflection.Missing.Value, xlWorkbook2.Sheets[xlWorkbook2.Sheets.Count],
+                                            xlWorkbook.Sheets.Add(System.Reflection.Missing.Value, xlWorkbook.Sheets[xlWorkbook.Sheets.Count],
                                                 1, System.Reflection.Missing.Value);
                                     }
 
                                     //激活第一个页签
-                                    ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Activate();
+                                    ((Excel.Worksheet)xlWorkbook.Sheets[1]).Activate();
 
                                     int shBegin = 1;
                                     int shEnd = 2;
-                                    int yass = 1;
-                                    if (hasChanSha)
+                                    int step = 1;
+                                    if (isTwoPage)
                                     {
                                         shBegin = 2;
                                         shEnd = 4;
-                                        yass = 2;
+                                        step = 2;
                                         // This is the two-page layout as in preview. Sheet 1 goes
                                         // to the odd sheets from 3, and page setup is copied
                                         // property by property because pasting does not carry it.
-                                        for (int i = 3; i < kbCount + 1; i += yass)
+                                        for (int i = 3; i < kbCount + 1; i += step)
                                         {
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.Orientation;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.Zoom;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.PaperSize;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.TopMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.BottomMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.LeftMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.RightMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.HeaderMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.FooterMargin;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.CenterHorizontally;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.CenterVertically;
-                                            ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook2.Sheets[1]).PageSetup.PrintArea;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[1]).Cells.Copy(System.Reflection.Missing.Value);
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.Orientation;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.Zoom;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.PaperSize;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.TopMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.BottomMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.LeftMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.RightMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.HeaderMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.FooterMargin;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.CenterHorizontally;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.CenterVertically;
+                                            ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook.Sheets[1]).PageSetup.PrintArea;
                                         }
                                     }
                                     // This copies sheet shBegin up to and including sheet kbCount,
                                     // matching the preview layout.
-                                    for (int i = shEnd; i < kbCount + 1; i += yass)
+                                    for (int i = shEnd; i < kbCount + 1; i += step)
                                     {
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).Cells.Copy(System.Reflection.Missing.Value);
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.Orientation;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.Zoom;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.PaperSize;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.TopMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.BottomMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.LeftMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.RightMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.HeaderMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.FooterMargin;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.CenterHorizontally;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.CenterVertically;
-                                        ((Excel.Worksheet)xlWorkbook2.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook2.Sheets[shBegin]).PageSetup.PrintArea;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).Cells.Copy(System.Reflection.Missing.Value);
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).Paste(System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Orientation = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.Orientation;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.Zoom = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.Zoom;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PaperSize = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.PaperSize;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.TopMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.TopMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.BottomMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.BottomMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.LeftMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.LeftMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.RightMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.RightMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.HeaderMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.HeaderMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.FooterMargin = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.FooterMargin;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterHorizontally = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.CenterHorizontally;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.CenterVertically = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.CenterVertically;
+                                        ((Excel.Worksheet)xlWorkbook.Sheets[i]).PageSetup.PrintArea = ((Excel.Worksheet)xlWorkbook.Sheets[shBegin]).PageSetup.PrintArea;
                                     } 
 
                                     #region 赋值
 
                                     // The cell filling matches preview and also runs after the
                                     // template copies, so the pastes cannot overwrite the values.
-                                    for (int i = 0; i < yzTable.Rows.Count; i++)
+                                    for (int i = 0; i < dtZBSRec.Rows.Count; i++)
                                     {
-                                        Int32 sheetIndex = int.Parse(yzTable.Rows[i]["SHEETNAME"].ToString());
-                                        string sheetcolrow = yzTable.Rows[i]["SHEETCOLROW"].ToString();
-                                        string valS = yzTable.Rows[i]["VAL"].ToString();
+                                        Int32 sheetIndex = int.Parse(dtZBSRec.Rows[i]["SHEETNAME"].ToString());
+                                        string sheetcolrow = dtZBSRec.Rows[i]["SHEETCOLROW"].ToString();
+                                        string valS = dtZBSRec.Rows[i]["VAL"].ToString();
 
-                                        Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook2.Sheets[sheetIndex];
+                                        Excel.Worksheet xlSheet = (Excel.Worksheet)xlWorkbook.Sheets[sheetIndex];
                                         xlSheet.get_Range(sheetcolrow, sheetcolrow).Value = valS;
                                     }
 
@@ -448,16 +448,16 @@ namespace Core.TelreNex.Client.ZLGL.XC
                                     // The workbook is saved before printing. PrintOut then sends
                                     // one copy of the whole workbook, without preview, to Excel's
                                     // active printer.
-                                    xlWorkbook2.Save();
+                                    xlWorkbook.Save();
                                     //打印
-                                    xlWorkbook2.PrintOut(
+                                    xlWorkbook.PrintOut(
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         1, false, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                                         System.Reflection.Missing.Value);
 
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook2);
-                                    xlWorkbook2 = null;
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkbook);
+                                    xlWorkbook = null;
                                     xlApp.Quit();
                                     if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                     xlApp = null;

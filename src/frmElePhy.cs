@@ -45,7 +45,6 @@ namespace Core.TelreNex.Client.ZLGL.XC
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbStandard;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbScm;
-        private System.Windows.Forms.DialogResult result;
         private string GrdFocused = "";
         public frmElePhy()
         {
@@ -1122,9 +1121,8 @@ namespace Core.TelreNex.Client.ZLGL.XC
                     // Keep the index from before the delete so the same position, or the one
                     // before it, can be reselected afterwards.
                     index = this.uGrdMain.ActiveRow.Index;
-                    result = MessageBox.Show(this, "您确实要删除吗？", "提示", MessageBoxButtons.YesNo,
-                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                    if (result == DialogResult.Yes)
+                    if (MessageBox.Show(this, "您确实要删除吗？", "提示", MessageBoxButtons.YesNo,
+                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         // Delete the chemistry and mechanical records before removing the main
                         // row. Both deletes read the active rows of uGrdEle and uGrdPhy. Deleting
